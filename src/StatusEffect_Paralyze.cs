@@ -1,0 +1,3 @@
+public class StatusEffect_Paralyze : StatusAilment
+{
+}
