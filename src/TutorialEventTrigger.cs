@@ -13,6 +13,11 @@ public class TutorialEventTrigger : GameEventTrigger
 	[System.NonSerialized]
 	public readonly string eventName = "TutorialEvent";
 
+	private void Awake()
+	{
+		base.eventName = eventName;
+	}
+
 	/// <summary>
 	/// Event 초기화. Event에 필요한 데이터를 넣어줌.
 	/// </summary>

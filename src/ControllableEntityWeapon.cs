@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Base of the weapons that an EntityActionController equips.
+/// </summary>
+public class ControllableEntityWeapon : MonoBehaviour
+{
+}

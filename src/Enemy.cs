@@ -1,0 +1,6 @@
+/// <summary>
+/// Base of the enemy entities.
+/// </summary>
+public class Enemy : Entity
+{
+}

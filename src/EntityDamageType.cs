@@ -1,0 +1,5 @@
+public enum EntityDamageType
+{
+    Light,
+    Heavy
+}

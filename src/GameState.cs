@@ -1,0 +1,7 @@
+public enum GameState
+{
+    Ready,
+    Started,
+    Completed,
+    GameOver
+}

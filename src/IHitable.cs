@@ -1,0 +1,7 @@
+/// <summary>
+/// An object that projectiles hit only while canHit is true.
+/// </summary>
+public interface IHitable
+{
+    bool canHit { get; set; }
+}

@@ -1,0 +1,5 @@
+public enum MessageBoxButtons
+{
+    OK,
+    YesNo
+}

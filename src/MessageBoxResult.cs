@@ -1,0 +1,6 @@
+public enum MessageBoxResult
+{
+    OK,
+    Yes,
+    No
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// A playable character.
+/// </summary>
+public class PlayerEntity : ControllableEntity
+{
+    public CharacterId characterId;
+    public PlayerCostumeController playerCostumeController;
+}

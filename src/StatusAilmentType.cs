@@ -1,0 +1,5 @@
+public enum StatusAilmentType
+{
+    Stun,
+    Paralyze
+}

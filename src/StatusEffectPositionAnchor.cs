@@ -1,0 +1,6 @@
+public enum StatusEffectPositionAnchor
+{
+    Top,
+    Center,
+    Bottom
+}

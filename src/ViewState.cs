@@ -1,0 +1,5 @@
+public enum ViewState
+{
+    Deactivated,
+    Activated
+}

@@ -1,0 +1,52 @@
+// Stand-in for the Unity engine: Component and Behaviour, the parts attached to a GameObject.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class Component : Object
+    {
+        [NonSerialized] internal GameObject _gameObject;
+        [NonSerialized] internal bool _awoken, _enabledCalled, _started;
+
+        public GameObject gameObject { get { return _gameObject; } }
+        public Transform transform { get { return _gameObject.transform; } }
+        internal override string GetName() { return _gameObject != null ? _gameObject.name : _name; }
+        internal override void SetName(string value) { if (_gameObject != null) _gameObject.name = value; else _name = value; }
+        public string tag { get { return _gameObject.tag; } set { _gameObject.tag = value; } }
+        public bool CompareTag(string tag) { return _gameObject.CompareTag(tag); }
+        internal virtual bool EnabledForMessages { get { return true; } }
+
+        public Component GetComponent(Type type) { return _gameObject.GetComponent(type); }
+        public T GetComponent<T>() { return _gameObject.GetComponent<T>(); }
+        public Component[] GetComponents(Type type) { return _gameObject.GetComponents(type); }
+        public T[] GetComponents<T>() { return _gameObject.GetComponents<T>(); }
+        public void GetComponents<T>(List<T> results) { _gameObject.GetComponents(results); }
+        public T GetComponentInChildren<T>(bool includeInactive = false) { return _gameObject.GetComponentInChildren<T>(includeInactive); }
+        public Component GetComponentInChildren(Type type, bool includeInactive = false) { return _gameObject.GetComponentInChildren(type, includeInactive); }
+        public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return _gameObject.GetComponentsInChildren<T>(includeInactive); }
+        public T GetComponentInParent<T>() { return _gameObject.GetComponentInParent<T>(); }
+        public Component GetComponentInParent(Type type) { return _gameObject.GetComponentInParent(type); }
+        public T[] GetComponentsInParent<T>(bool includeInactive = false) { return _gameObject.GetComponentsInParent<T>(includeInactive); }
+        public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { _gameObject.SendMessage(methodName, value, options); }
+        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { _gameObject.BroadcastMessage(methodName, value, options); }
+    }
+
+    public class Behaviour : Component
+    {
+        internal bool _enabled = true;
+
+        public bool enabled
+        {
+            get { return _enabled; }
+            set
+            {
+                if (_enabled == value) return;
+                _enabled = value;
+                if (_gameObject != null) EngineLoop.Refresh(this);
+            }
+        }
+        public bool isActiveAndEnabled { get { return _enabled && _gameObject.activeInHierarchy; } }
+        internal override bool EnabledForMessages { get { return _enabled; } }
+    }
+}

@@ -1,0 +1,87 @@
+// Stand-in for the Unity engine: Rect, Bounds and Ray.
+using System;
+
+namespace UnityEngine
+{
+    [Serializable]
+    public struct Rect
+    {
+        public float x, y, width, height;
+        public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
+        public Rect(Vector2 position, Vector2 size) : this(position.x, position.y, size.x, size.y) { }
+        public Vector2 position { get { return new Vector2(x, y); } set { x = value.x; y = value.y; } }
+        public Vector2 size { get { return new Vector2(width, height); } set { width = value.x; height = value.y; } }
+        public Vector2 center { get { return new Vector2(x + width / 2f, y + height / 2f); } }
+        public float xMin { get { return x; } }
+        public float yMin { get { return y; } }
+        public float xMax { get { return x + width; } }
+        public float yMax { get { return y + height; } }
+        public bool Contains(Vector2 point) { return point.x >= x && point.x < xMax && point.y >= y && point.y < yMax; }
+        public override string ToString()
+        {
+            return "(x:" + Format.F(x, "F2") + ", y:" + Format.F(y, "F2") + ", width:" + Format.F(width, "F2") + ", height:" + Format.F(height, "F2") + ")";
+        }
+    }
+
+    [Serializable]
+    public struct Bounds
+    {
+        public Vector3 center, extents;
+        public Bounds(Vector3 center, Vector3 size) { this.center = center; extents = size * 0.5f; }
+        public Vector3 size { get { return extents * 2f; } set { extents = value * 0.5f; } }
+        public Vector3 min { get { return center - extents; } }
+        public Vector3 max { get { return center + extents; } }
+        public bool Contains(Vector3 point)
+        {
+            Vector3 lo = min, hi = max;
+            return point.x >= lo.x && point.x <= hi.x && point.y >= lo.y && point.y <= hi.y && point.z >= lo.z && point.z <= hi.z;
+        }
+        public bool Intersects(Bounds other)
+        {
+            Vector3 lo = min, hi = max, olo = other.min, ohi = other.max;
+            return lo.x <= ohi.x && hi.x >= olo.x && lo.y <= ohi.y && hi.y >= olo.y && lo.z <= ohi.z && hi.z >= olo.z;
+        }
+        public Vector3 ClosestPoint(Vector3 point) { return Vector3.Min(Vector3.Max(point, min), max); }
+        public void Encapsulate(Vector3 point)
+        {
+            var lo = Vector3.Min(min, point);
+            var hi = Vector3.Max(max, point);
+            center = (lo + hi) * 0.5f;
+            extents = (hi - lo) * 0.5f;
+        }
+        public bool IntersectRay(Ray ray) { return IntersectRay(ray, out _); }
+        public bool IntersectRay(Ray ray, out float distance)
+        {
+            distance = 0f;
+            double tmin = double.NegativeInfinity, tmax = double.PositiveInfinity;
+            Vector3 lo = min, hi = max;
+            for (int i = 0; i < 3; i++)
+            {
+                double o = ray.origin[i], d = ray.direction[i];
+                if (Math.Abs(d) < 1e-12)
+                {
+                    if (o < lo[i] || o > hi[i]) return false;
+                    continue;
+                }
+                double t1 = (lo[i] - o) / d, t2 = (hi[i] - o) / d;
+                if (t1 > t2) { var t = t1; t1 = t2; t2 = t; }
+                tmin = Math.Max(tmin, t1);
+                tmax = Math.Min(tmax, t2);
+            }
+            if (tmax < tmin || tmax < 0) return false;
+            distance = (float)Math.Max(tmin, 0);
+            return true;
+        }
+        public override string ToString() { return "Center: " + center + ", Extents: " + extents; }
+    }
+
+    public struct Ray
+    {
+        Vector3 _direction;
+        public Vector3 origin;
+        public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; _direction = direction.normalized; }
+        public Vector3 direction { get { return _direction; } set { _direction = value.normalized; } }
+        public Vector3 GetPoint(float distance) { return origin + _direction * distance; }
+        public override string ToString() { return "Origin: " + origin + ", Dir: " + _direction; }
+    }
+}

@@ -1,0 +1,73 @@
+// Stand-in for the Unity engine: UnityEngine.Object, the base of engine objects (null once destroyed, Destroy, Instantiate, Find).
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class Object
+    {
+        static int _nextId;
+        [NonSerialized] int _id;
+        [NonSerialized] internal bool _destroyed;
+        [NonSerialized] internal string _name = "";
+
+        public string name { get { return GetName(); } set { SetName(value); } }
+        internal virtual string GetName() { return _name; }
+        internal virtual void SetName(string value) { _name = value; }
+
+        public int GetInstanceID() { return _id != 0 ? _id : (_id = ++_nextId); }
+        public override string ToString() { return name + " (" + GetType().FullName + ")"; }
+        public override bool Equals(object other) { return other is Object ? ReferenceEquals(this, other) : other == null && !Alive(this); }
+        public override int GetHashCode() { return GetInstanceID(); }
+
+        internal static bool Alive(Object o) { return (object)o != null && !o._destroyed; }
+        public static implicit operator bool(Object o) { return Alive(o); }
+        public static bool operator ==(Object a, Object b)
+        {
+            bool aAlive = Alive(a), bAlive = Alive(b);
+            if (!aAlive || !bAlive) return aAlive == bAlive;
+            return ReferenceEquals(a, b);
+        }
+        public static bool operator !=(Object a, Object b) { return !(a == b); }
+
+        public static void Destroy(Object obj) { Destroy(obj, 0f); }
+        public static void Destroy(Object obj, float t) { if (Alive(obj)) EngineLoop.ScheduleDestroy(obj, t); }
+        public static void DestroyImmediate(Object obj) { if (Alive(obj)) EngineLoop.DestroyNow(obj); }
+        public static void DontDestroyOnLoad(Object target)
+        {
+            var go = target is Component c ? c.gameObject : target as GameObject;
+            if (go != null) go.transform.root.gameObject._keep = true;
+        }
+
+        public static Object Instantiate(Object original) { return Cloner.Clone(original, null, true, null, null); }
+        public static Object Instantiate(Object original, Transform parent) { return Cloner.Clone(original, parent, false, null, null); }
+        public static Object Instantiate(Object original, Transform parent, bool instantiateInWorldSpace) { return Cloner.Clone(original, parent, instantiateInWorldSpace, null, null); }
+        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Cloner.Clone(original, null, true, position, rotation); }
+        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent) { return Cloner.Clone(original, parent, true, position, rotation); }
+        public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original); }
+        public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Instantiate((Object)original, parent); }
+        public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object { return (T)Instantiate((Object)original, parent, worldPositionStays); }
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Instantiate((Object)original, position, rotation); }
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object { return (T)Instantiate((Object)original, position, rotation, parent); }
+
+        public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
+        public static Object FindObjectOfType(Type type)
+        {
+            var all = FindObjectsOfType(type);
+            return all.Length > 0 ? all[0] : null;
+        }
+        public static T[] FindObjectsOfType<T>() where T : Object { return Array.ConvertAll(FindObjectsOfType(typeof(T)), o => (T)o); }
+        public static Object[] FindObjectsOfType(Type type)
+        {
+            var found = new List<Object>();
+            foreach (var go in EngineLoop.Objects())
+            {
+                if (!go.activeInHierarchy) continue;
+                if (type.IsInstanceOfType(go)) found.Add(go);
+                foreach (var c in go._components)
+                    if (Alive(c) && type.IsInstanceOfType(c)) found.Add(c);
+            }
+            return found.ToArray();
+        }
+    }
+}

@@ -1,0 +1,71 @@
+// Stand-in for the Unity engine: SceneManager, Scene and LoadSceneMode (a scene is whatever the player's scene loader builds).
+using System;
+using UnityEngine.Events;
+
+namespace UnityEngine.SceneManagement
+{
+    public enum LoadSceneMode { Single, Additive }
+
+    public struct Scene
+    {
+        internal string _name;
+        public string name { get { return _name; } }
+        public bool isLoaded { get { return _name != null; } }
+        public bool IsValid() { return _name != null; }
+    }
+
+    public static class SceneManager
+    {
+        static Scene _active = new Scene { _name = "" };
+        static string _pendingName;
+        static LoadSceneMode _pendingMode;
+        internal static double _loadTime;
+
+        public static event UnityAction<Scene, LoadSceneMode> sceneLoaded;
+        // Set by the player: builds the scene named; false when there is no such scene file.
+        public static Func<string, bool> sceneFileLoader;
+
+        public static Scene GetActiveScene() { return _active; }
+        public static int sceneCount { get { return 1; } }
+
+        // Inside a frame the load happens at the end of that frame, as in Unity; outside one it happens at once.
+        public static void LoadScene(string sceneName) { LoadScene(sceneName, LoadSceneMode.Single); }
+        public static void LoadScene(string sceneName, LoadSceneMode mode)
+        {
+            if (EngineLoop._inFrame) { _pendingName = sceneName; _pendingMode = mode; }
+            else Load(sceneName, mode);
+        }
+        public static void LoadScene(int sceneBuildIndex) { LoadScene(sceneBuildIndex.ToString()); }
+
+        internal static void LoadPending()
+        {
+            if (_pendingName == null) return;
+            var name = _pendingName;
+            _pendingName = null;
+            Load(name, _pendingMode);
+        }
+
+        static void Load(string sceneName, LoadSceneMode mode)
+        {
+            if (mode == LoadSceneMode.Single)
+                foreach (var go in EngineLoop.Objects())
+                    if (!go._destroyed && go.transform._parent == null && !go._keep && !go._asset) EngineLoop.DestroyNow(go);
+            if (mode == LoadSceneMode.Single)
+            {
+                _active = new Scene { _name = sceneName };
+                _loadTime = Time._time;
+            }
+            sceneFileLoader?.Invoke(sceneName);
+            Console.Out.WriteLine("Scene loaded: " + sceneName);
+            sceneLoaded?.Invoke(new Scene { _name = sceneName }, mode);
+        }
+
+        internal static void Reset()
+        {
+            _active = new Scene { _name = "" };
+            _pendingName = null;
+            _loadTime = 0;
+            sceneLoaded = null;
+        }
+    }
+}

@@ -1,0 +1,130 @@
+// Stand-in for the Unity engine: WWW and WWWForm, real HTTP requests on a background task; the frame loop collects them.
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Http;
+using System.Text;
+using System.Threading.Tasks;
+
+namespace UnityEngine
+{
+    public class WWWForm
+    {
+        readonly List<KeyValuePair<string, string>> _fields = new List<KeyValuePair<string, string>>();
+
+        public void AddField(string fieldName, string value) { _fields.Add(new KeyValuePair<string, string>(fieldName, value ?? "")); }
+        public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
+        public Dictionary<string, string> headers { get { return new Dictionary<string, string> { { "Content-Type", "application/x-www-form-urlencoded" } }; } }
+        public byte[] data
+        {
+            get
+            {
+                var sb = new StringBuilder();
+                foreach (var f in _fields)
+                {
+                    if (sb.Length > 0) sb.Append('&');
+                    sb.Append(WebUtility.UrlEncode(f.Key)).Append('=').Append(WebUtility.UrlEncode(f.Value));
+                }
+                return Encoding.UTF8.GetBytes(sb.ToString());
+            }
+        }
+    }
+
+    public class WWW : CustomYieldInstruction, IDisposable
+    {
+        static readonly HttpClient _client = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
+        static readonly List<WWW> _pending = new List<WWW>();
+
+        readonly Task<Result> _task;
+        Result _result;
+
+        sealed class Result
+        {
+            public string error;
+            public byte[] bytes = new byte[0];
+            public Dictionary<string, string> headers = new Dictionary<string, string>();
+        }
+
+        public WWW(string url) : this(url, (byte[])null, null) { }
+        public WWW(string url, WWWForm form) : this(url, form.data, form.headers) { }
+        public WWW(string url, byte[] postData) : this(url, postData, null) { }
+        public WWW(string url, byte[] postData, Dictionary<string, string> headers)
+        {
+            this.url = url;
+            _task = Task.Run(() => Send(url, postData, headers));
+            lock (_pending) _pending.Add(this);
+        }
+
+        static async Task<Result> Send(string url, byte[] postData, Dictionary<string, string> headers)
+        {
+            var result = new Result();
+            try
+            {
+                var request = new HttpRequestMessage(postData == null ? HttpMethod.Get : HttpMethod.Post, url);
+                if (postData != null)
+                {
+                    request.Content = new ByteArrayContent(postData);
+                    request.Content.Headers.TryAddWithoutValidation("Content-Type", "application/x-www-form-urlencoded");
+                }
+                if (headers != null)
+                    foreach (var h in headers)
+                        if (h.Key != "Content-Type" && !request.Headers.TryAddWithoutValidation(h.Key, h.Value)) request.Content?.Headers.TryAddWithoutValidation(h.Key, h.Value);
+                using (var response = await _client.SendAsync(request).ConfigureAwait(false))
+                {
+                    result.bytes = await response.Content.ReadAsByteArrayAsync().ConfigureAwait(false);
+                    foreach (var h in response.Headers) result.headers[h.Key.ToUpperInvariant()] = string.Join(", ", h.Value);
+                    foreach (var h in response.Content.Headers) result.headers[h.Key.ToUpperInvariant()] = string.Join(", ", h.Value);
+                    if (!response.IsSuccessStatusCode) result.error = (int)response.StatusCode + " " + response.ReasonPhrase;
+                }
+            }
+            catch (Exception e)
+            {
+                result.error = e is TaskCanceledException ? "Request timeout" : e.GetBaseException().Message;
+            }
+            return result;
+        }
+
+        public string url { get; }
+        public bool isDone
+        {
+            get
+            {
+                if (_result == null && _task.IsCompleted) _result = _task.Result;
+                return _result != null;
+            }
+        }
+        public override bool keepWaiting { get { return !isDone; } }
+        public float progress { get { return isDone ? 1f : 0f; } }
+        public string error { get { return isDone ? _result.error : null; } }
+        public byte[] bytes { get { return isDone ? _result.bytes : new byte[0]; } }
+        public string text { get { return Encoding.UTF8.GetString(bytes); } }
+        public Dictionary<string, string> responseHeaders { get { return isDone ? _result.headers : new Dictionary<string, string>(); } }
+        public Texture2D texture
+        {
+            get
+            {
+                var t = new Texture2D(8, 8);
+                t.LoadImage(bytes);
+                return t;
+            }
+        }
+        public void Dispose() { }
+
+        public static string EscapeURL(string s) { return WebUtility.UrlEncode(s); }
+        public static string UnEscapeURL(string s) { return WebUtility.UrlDecode(s); }
+
+        // Each frame waits for the requests made before it, so a request always ends by the next frame.
+        internal static void CompletePending()
+        {
+            WWW[] pending;
+            lock (_pending) { pending = _pending.ToArray(); _pending.Clear(); }
+            foreach (var w in pending)
+            {
+                try { w._task.Wait(); } catch (AggregateException) { }
+                _ = w.isDone;
+            }
+        }
+
+        internal static void ClearPending() { lock (_pending) _pending.Clear(); }
+    }
+}
