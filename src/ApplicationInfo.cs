@@ -3,13 +3,12 @@ using UnityEngine;
 public static class ApplicationInfo
 {
     /// <summary>
-    /// True in a debug build of the game.
+    /// True in a development build of the game.
     /// </summary>
-#if DEBUG
-    public static readonly bool IsDebug = true;
-#else
-    public static readonly bool IsDebug = false;
-#endif
+    public static bool IsDebug
+    {
+        get { return Debug.isDebugBuild; }
+    }
 
     const string AppStoreUrlFormat = "https://play.google.com/store/apps/details?id={0}";
 

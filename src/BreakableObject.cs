@@ -14,11 +14,6 @@ public class BreakableObject : MonoBehaviour, IBreakableObject
         {
             return _level;
         }
-
-        set
-        {
-            _level = value;
-        }
     }
 
     public void Break(GameObject breaker)

@@ -18,6 +18,5 @@ public class LanguageSelectionPanelController : MonoBehaviour
     public void SelectLanguage(string language)
     {
         PlayerPrefs.SetString(KeySelectedLanguage, language);
-        PlayerPrefs.Save();
     }
 }

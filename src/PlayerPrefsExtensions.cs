@@ -13,7 +13,6 @@ public static class PlayerPrefsExtensions
     public static void Set(string key, bool value)
     {
         PlayerPrefs.SetInt(key, value ? 1 : 0);
-        PlayerPrefs.Save();
     }
 
     public static string Get(string key, string defaultValue)
@@ -24,6 +23,5 @@ public static class PlayerPrefsExtensions
     public static void Set(string key, string value)
     {
         PlayerPrefs.SetString(key, value);
-        PlayerPrefs.Save();
     }
 }

@@ -3,36 +3,27 @@ using System;
 
 namespace UnityEngine
 {
-    public sealed class AudioClip : Object
-    {
-        public float length { get { return 0f; } }
-    }
+    public sealed class AudioClip : Object { }
 
     public class AudioSource : Behaviour
     {
         internal AudioClip _clip;
-        internal float _volume = 1f, _pitch = 1f, _spatialBlend;
-        internal bool _loop, _mute, _playOnAwake = true;
+        internal float _volume = 1f;
+        internal bool _playOnAwake = true;
         [NonSerialized] internal bool _playing;
         [NonSerialized] internal AudioClip _lastOneShot;
 
         public AudioClip clip { get { return _clip; } set { _clip = value; } }
         public float volume { get { return _volume; } set { _volume = Mathf.Clamp01(value); } }
-        public float pitch { get { return _pitch; } set { _pitch = value; } }
-        public float spatialBlend { get { return _spatialBlend; } set { _spatialBlend = value; } }
-        public bool loop { get { return _loop; } set { _loop = value; } }
-        public bool mute { get { return _mute; } set { _mute = value; } }
         public bool playOnAwake { get { return _playOnAwake; } set { _playOnAwake = value; } }
         public bool isPlaying { get { return _playing; } }
 
         public void Play() { if (isActiveAndEnabled) _playing = true; }
-        public void PlayDelayed(float delay) { Play(); }
         public void Stop() { _playing = false; }
-        public void Pause() { _playing = false; }
-        public void UnPause() { Play(); }
         public void PlayOneShot(AudioClip clip) { PlayOneShot(clip, 1f); }
         public void PlayOneShot(AudioClip clip, float volumeScale) { _lastOneShot = clip; }
 
+        // Plays on a temporary object at the position, removed after a frame (clips here have no length).
         public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { PlayClipAtPoint(clip, position, 1f); }
         public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume)
         {
@@ -47,11 +38,5 @@ namespace UnityEngine
 
         void OnEnable() { if (_playOnAwake && _clip != null) Play(); }
         void OnDisable() { _playing = false; }
-    }
-
-    public sealed class AudioListener : Behaviour
-    {
-        public static float volume { get; set; } = 1f;
-        public static bool pause { get; set; }
     }
 }

@@ -13,7 +13,10 @@ namespace UnityEngine
         const int MaxDepth = 7;
         static readonly Assembly _engine = typeof(Object).Assembly;
 
-        internal static Object Clone(Object original, Transform parent, bool worldPositionStays, Vector3? position, Quaternion? rotation)
+        // Copies a GameObject's whole hierarchy (for a component, its GameObject's) with every component. Fields are copied as the
+        // serializer would, and references to objects inside the copied hierarchy point at their copies; the rest stay as they were.
+        // The copy sits at the scene root, at the original's world position unless one is given, and wakes at once (unless loading).
+        internal static Object Clone(Object original, Vector3? position, Quaternion? rotation)
         {
             if (!Object.Alive(original)) throw new ArgumentException("The Object you want to instantiate is null.");
             var map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
@@ -30,18 +33,8 @@ namespace UnityEngine
                 if (pair.Key is Component) { CopyFields(pair.Key, pair.Value, map, 0); FillDefaults(pair.Value, 0); }
             root.name = rootGo.name + "(Clone)";
             if (rootGo._asset) root._activeSelf = true;
-            Transform t = root.transform, source = rootGo.transform;
-            Vector3 pos = position ?? source.position;
-            Quaternion rot = rotation ?? source.rotation;
-            if (parent == null) { t._localPosition = pos; t._localRotation = rot; }
-            else
-            {
-                t._parent = parent;
-                parent._children.Add(t);
-                bool keepLocal = !worldPositionStays && !position.HasValue;
-                t._localPosition = keepLocal ? source._localPosition : parent.InverseTransformPoint(pos);
-                t._localRotation = keepLocal ? source._localRotation : Quaternion.Inverse(parent.rotation) * rot;
-            }
+            root.transform._localPosition = position ?? rootGo.transform.position;
+            root.transform._localRotation = rotation ?? rootGo.transform.rotation;
             EngineLoop.RefreshHierarchy(root);
             return (Object)map[original];
         }

@@ -15,8 +15,6 @@ namespace UnityEngine
 
     public sealed class WaitForFixedUpdate : YieldInstruction { }
 
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
-
     public abstract class CustomYieldInstruction : IEnumerator
     {
         public abstract bool keepWaiting { get; }
@@ -32,25 +30,10 @@ namespace UnityEngine
         public override bool keepWaiting { get { return Time._unscaledTime < _until; } }
     }
 
-    public sealed class WaitUntil : CustomYieldInstruction
-    {
-        readonly Func<bool> _predicate;
-        public WaitUntil(Func<bool> predicate) { _predicate = predicate; }
-        public override bool keepWaiting { get { return !_predicate(); } }
-    }
-
-    public sealed class WaitWhile : CustomYieldInstruction
-    {
-        readonly Func<bool> _predicate;
-        public WaitWhile(Func<bool> predicate) { _predicate = predicate; }
-        public override bool keepWaiting { get { return _predicate(); } }
-    }
-
     public sealed class Coroutine : YieldInstruction
     {
         internal MonoBehaviour _owner;
         internal IEnumerator _routine;
-        internal string _methodName;
         internal readonly Stack<IEnumerator> _stack = new Stack<IEnumerator>();
         internal readonly List<Coroutine> _waiters = new List<Coroutine>();
         internal Coroutines.Wait _wait;
@@ -62,10 +45,10 @@ namespace UnityEngine
     // The running coroutines, in start order; the frame loop resumes them at their yield points.
     internal static class Coroutines
     {
-        internal enum Wait { None, Frame, Seconds, Fixed, EndOfFrame, Coroutine }
+        internal enum Wait { None, Frame, Seconds, Fixed, Coroutine }
         static readonly List<Coroutine> _running = new List<Coroutine>();
 
-        internal static Coroutine Start(MonoBehaviour owner, IEnumerator routine, string methodName)
+        internal static Coroutine Start(MonoBehaviour owner, IEnumerator routine)
         {
             if (routine == null) throw new NullReferenceException("routine is null");
             if (!owner.gameObject.activeInHierarchy)
@@ -73,7 +56,7 @@ namespace UnityEngine
                 Debug.LogError("Coroutine couldn't be started because the game object '" + owner.name + "' is inactive!");
                 return null;
             }
-            var co = new Coroutine { _owner = owner, _routine = routine, _methodName = methodName };
+            var co = new Coroutine { _owner = owner, _routine = routine };
             co._stack.Push(routine);
             _running.Add(co);
             Step(co);
@@ -101,7 +84,6 @@ namespace UnityEngine
                 {
                     case WaitForSeconds w: co._wait = Wait.Seconds; co._waitUntil = Time._time + w._seconds; break;
                     case WaitForFixedUpdate _: co._wait = Wait.Fixed; break;
-                    case WaitForEndOfFrame _: co._wait = Wait.EndOfFrame; break;
                     case Coroutine other:
                         if (other._done) continue;
                         co._wait = Wait.Coroutine;
@@ -145,31 +127,24 @@ namespace UnityEngine
         internal static void Clear() { _running.Clear(); }
     }
 
-    // Invoke and InvokeRepeating timers on scaled time; they keep running while their object is inactive.
+    // Invoke timers on scaled time; they keep running while their object is inactive.
     internal static class Invokes
     {
-        sealed class Entry { public MonoBehaviour owner; public string method; public double time; public float repeat; }
+        sealed class Entry { public MonoBehaviour owner; public string method; public double time; }
         static readonly List<Entry> _entries = new List<Entry>();
 
-        internal static void Add(MonoBehaviour owner, string method, float delay, float repeat)
+        internal static void Add(MonoBehaviour owner, string method, float delay)
         {
-            _entries.Add(new Entry { owner = owner, method = method, time = Time._time + delay, repeat = repeat });
+            _entries.Add(new Entry { owner = owner, method = method, time = Time._time + delay });
         }
-        internal static void Cancel(MonoBehaviour owner, string method)
-        {
-            _entries.RemoveAll(e => e.owner == (object)owner && (method == null || e.method == method));
-        }
-        internal static bool IsInvoking(MonoBehaviour owner, string method)
-        {
-            return _entries.Exists(e => e.owner == (object)owner && (method == null || e.method == method));
-        }
+        internal static void Cancel(MonoBehaviour owner) { _entries.RemoveAll(e => e.owner == (object)owner); }
         internal static void Run()
         {
             foreach (var e in _entries.ToArray())
             {
                 if (!_entries.Contains(e) || Time._time < e.time - 1e-9) continue;
                 if (!Object.Alive(e.owner)) { _entries.Remove(e); continue; }
-                if (e.repeat > 0f) e.time += e.repeat; else _entries.Remove(e);
+                _entries.Remove(e);
                 EngineLoop.Send(e.owner, e.method, null);
             }
         }

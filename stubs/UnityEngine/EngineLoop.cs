@@ -60,10 +60,10 @@ namespace UnityEngine
                 ForEachRunning("Update");
                 Invokes.Run();
                 Coroutines.Resume(Coroutines.Wait.Frame);
-                TweenUpdate?.Invoke(Time.deltaTime, Time.unscaledDeltaTime);
+                try { TweenUpdate?.Invoke(Time.deltaTime, Time.unscaledDeltaTime); }
+                catch (Exception e) { LogException(e); }
                 ForEachRunning("LateUpdate");
                 Renderer.CheckVisibility();
-                Coroutines.Resume(Coroutines.Wait.EndOfFrame);
                 ProcessDestroys();
                 Compact();
             }
@@ -236,7 +236,7 @@ namespace UnityEngine
         static void MarkDestroyed(Component c)
         {
             c._destroyed = true;
-            if (c is MonoBehaviour mb) { Coroutines.Stop(mb, co => true); Invokes.Cancel(mb, null); }
+            if (c is MonoBehaviour mb) { Coroutines.Stop(mb, co => true); Invokes.Cancel(mb); }
         }
 
         static void Compact()

@@ -13,16 +13,11 @@ namespace UnityEngine
         string _tag = "Untagged";
         int _layer;
 
-        public GameObject() : this("New Game Object") { }
-        public GameObject(string name) : this(name, new Type[0]) { }
-        public GameObject(string name, params Type[] components)
+        public GameObject(string name)
         {
             this.name = name;
             EngineLoop.Register(this);
-            bool rect = Array.Exists(components, t => typeof(RectTransform).IsAssignableFrom(t));
-            Attach(rect ? new RectTransform() : new Transform());
-            foreach (var t in components)
-                if (!typeof(Transform).IsAssignableFrom(t)) AddComponent(t);
+            Attach(new Transform());
         }
         internal GameObject(bool raw) { EngineLoop.Register(this); }
 
@@ -65,9 +60,6 @@ namespace UnityEngine
                 transform.MoveStateTo(rect);
                 return rect;
             }
-            foreach (RequireComponent req in type.GetCustomAttributes(typeof(RequireComponent), true))
-                foreach (var t in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
-                    if (t != null && GetComponent(t) == null) AddComponent(t);
             var c = (Component)Activator.CreateInstance(type, true);
             Cloner.FillDefaults(c, 0);
             Attach(c);
@@ -83,15 +75,8 @@ namespace UnityEngine
             return null;
         }
         public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
-        public Component GetComponent(string type)
-        {
-            foreach (var c in _components)
-                if (!c._destroyed && c.GetType().Name == type) return c;
-            return null;
-        }
         public Component[] GetComponents(Type type) { return Collect<Component>(type, false, false); }
         public T[] GetComponents<T>() { return Collect<T>(typeof(T), false, false); }
-        public void GetComponents<T>(List<T> results) { results.Clear(); results.AddRange(GetComponents<T>()); }
         public T GetComponentInChildren<T>(bool includeInactive = false) { return (T)(object)GetComponentInChildren(typeof(T), includeInactive); }
         public Component GetComponentInChildren(Type type, bool includeInactive = false)
         {
@@ -110,13 +95,6 @@ namespace UnityEngine
             }
             return null;
         }
-        public T[] GetComponentsInParent<T>(bool includeInactive = false)
-        {
-            var list = new List<T>();
-            for (var t = transform; t != null; t = t._parent)
-                if (includeInactive || t.gameObject.activeInHierarchy) list.AddRange(t.gameObject.GetComponents<T>());
-            return list.ToArray();
-        }
 
         T[] Collect<T>(Type type, bool children, bool includeInactive)
         {
@@ -134,36 +112,11 @@ namespace UnityEngine
                 child.gameObject.CollectInto(list, type, true, includeInactive);
         }
 
-        public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            foreach (var c in _components.ToArray()) EngineLoop.Send(c, methodName, value);
-        }
-        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            SendMessage(methodName, value, options);
-            foreach (var child in transform._children.ToArray()) child.gameObject.BroadcastMessage(methodName, value, options);
-        }
-
         public static GameObject Find(string name)
         {
             foreach (var go in EngineLoop.Objects())
                 if (go.activeInHierarchy && go.name == name) return go;
             return null;
         }
-        public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-        public static GameObject FindGameObjectWithTag(string tag)
-        {
-            var all = FindGameObjectsWithTag(tag);
-            return all.Length > 0 ? all[0] : null;
-        }
-        public static GameObject[] FindGameObjectsWithTag(string tag)
-        {
-            var list = new List<GameObject>();
-            foreach (var go in EngineLoop.Objects())
-                if (go.activeInHierarchy && go.CompareTag(tag)) list.Add(go);
-            return list.ToArray();
-        }
     }
-
-    public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 }

@@ -1,28 +1,8 @@
-// Stand-in for the Unity engine: Rect, Bounds and Ray.
+// Stand-in for the Unity engine: Bounds (axis-aligned boxes) and Ray.
 using System;
 
 namespace UnityEngine
 {
-    [Serializable]
-    public struct Rect
-    {
-        public float x, y, width, height;
-        public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
-        public Rect(Vector2 position, Vector2 size) : this(position.x, position.y, size.x, size.y) { }
-        public Vector2 position { get { return new Vector2(x, y); } set { x = value.x; y = value.y; } }
-        public Vector2 size { get { return new Vector2(width, height); } set { width = value.x; height = value.y; } }
-        public Vector2 center { get { return new Vector2(x + width / 2f, y + height / 2f); } }
-        public float xMin { get { return x; } }
-        public float yMin { get { return y; } }
-        public float xMax { get { return x + width; } }
-        public float yMax { get { return y + height; } }
-        public bool Contains(Vector2 point) { return point.x >= x && point.x < xMax && point.y >= y && point.y < yMax; }
-        public override string ToString()
-        {
-            return "(x:" + Format.F(x, "F2") + ", y:" + Format.F(y, "F2") + ", width:" + Format.F(width, "F2") + ", height:" + Format.F(height, "F2") + ")";
-        }
-    }
-
     [Serializable]
     public struct Bounds
     {
@@ -42,14 +22,6 @@ namespace UnityEngine
             return lo.x <= ohi.x && hi.x >= olo.x && lo.y <= ohi.y && hi.y >= olo.y && lo.z <= ohi.z && hi.z >= olo.z;
         }
         public Vector3 ClosestPoint(Vector3 point) { return Vector3.Min(Vector3.Max(point, min), max); }
-        public void Encapsulate(Vector3 point)
-        {
-            var lo = Vector3.Min(min, point);
-            var hi = Vector3.Max(max, point);
-            center = (lo + hi) * 0.5f;
-            extents = (hi - lo) * 0.5f;
-        }
-        public bool IntersectRay(Ray ray) { return IntersectRay(ray, out _); }
         public bool IntersectRay(Ray ray, out float distance)
         {
             distance = 0f;

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum ForceMode { Force = 0, Impulse = 1, VelocityChange = 2, Acceleration = 5 }
+    public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
     public enum QueryTriggerInteraction { UseGlobal, Ignore, Collide }
 
     public class Collider : Component
@@ -22,7 +22,6 @@ namespace UnityEngine
         static Vector3 Abs(Vector3 v) { return new Vector3(Math.Abs(v.x), Math.Abs(v.y), Math.Abs(v.z)); }
 
         public Vector3 ClosestPointOnBounds(Vector3 position) { return bounds.ClosestPoint(position); }
-        public Vector3 ClosestPoint(Vector3 position) { return bounds.ClosestPoint(position); }
         public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
         {
             hitInfo = default(RaycastHit);
@@ -39,54 +38,18 @@ namespace UnityEngine
         internal override Vector3 LocalSize { get { return _size; } }
     }
 
-    public class SphereCollider : Collider
-    {
-        internal Vector3 _center;
-        internal float _radius = 0.5f;
-        public Vector3 center { get { return _center; } set { _center = value; } }
-        public float radius { get { return _radius; } set { _radius = value; } }
-        internal override Vector3 LocalCenter { get { return _center; } }
-        internal override Vector3 LocalSize { get { return Vector3.one * (2f * _radius); } }
-    }
-
-    public class CapsuleCollider : Collider
-    {
-        internal Vector3 _center;
-        internal float _radius = 0.5f, _height = 2f;
-        internal int _direction = 1;
-        public Vector3 center { get { return _center; } set { _center = value; } }
-        public float radius { get { return _radius; } set { _radius = value; } }
-        public float height { get { return _height; } set { _height = value; } }
-        public int direction { get { return _direction; } set { _direction = value; } }
-        internal override Vector3 LocalCenter { get { return _center; } }
-        internal override Vector3 LocalSize
-        {
-            get
-            {
-                var s = Vector3.one * (2f * _radius);
-                s[_direction] = Math.Max(_height, 2f * _radius);
-                return s;
-            }
-        }
-    }
-
     public class Rigidbody : Component
     {
-        internal float _mass = 1f, _drag, _angularDrag = 0.05f;
-        internal bool _isKinematic, _useGravity = true;
+        internal float _mass = 1f;
+        internal bool _isKinematic;
         [NonSerialized] internal Vector3 _velocity, _angularVelocity, _pendingVelocity;
         [NonSerialized] internal Vector3? _movePosition;
         [NonSerialized] internal Quaternion? _moveRotation;
 
         public float mass { get { return _mass; } set { _mass = value; } }
-        public float drag { get { return _drag; } set { _drag = value; } }
-        public float angularDrag { get { return _angularDrag; } set { _angularDrag = value; } }
         public bool isKinematic { get { return _isKinematic; } set { _isKinematic = value; } }
-        public bool useGravity { get { return _useGravity; } set { _useGravity = value; } }
         public Vector3 velocity { get { return _velocity; } set { _velocity = value; } }
         public Vector3 angularVelocity { get { return _angularVelocity; } set { _angularVelocity = value; } }
-        public Vector3 position { get { return transform.position; } set { transform.position = value; } }
-        public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
 
         public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force)
         {
@@ -100,11 +63,8 @@ namespace UnityEngine
                 default: _pendingVelocity += force; break;
             }
         }
-        public void AddForce(float x, float y, float z, ForceMode mode = ForceMode.Force) { AddForce(new Vector3(x, y, z), mode); }
         public void MovePosition(Vector3 position) { _movePosition = position; }
         public void MoveRotation(Quaternion rot) { _moveRotation = rot; }
-        public void Sleep() { _velocity = _angularVelocity = Vector3.zero; }
-        public void WakeUp() { }
 
         internal void Integrate(float dt)
         {
@@ -115,7 +75,6 @@ namespace UnityEngine
             if (_isKinematic) { _pendingVelocity = Vector3.zero; return; }
             _velocity += _pendingVelocity;
             _pendingVelocity = Vector3.zero;
-            if (_drag > 0f) _velocity *= Math.Max(0f, 1f - _drag * dt);
             transform.position += _velocity * dt;
         }
     }
@@ -128,101 +87,59 @@ namespace UnityEngine
         public float distance { get; set; }
         public Collider collider { get { return _collider; } }
         public Transform transform { get { return _collider != null ? _collider.transform : null; } }
-        public Rigidbody rigidbody { get { return _collider != null ? _collider.attachedRigidbody : null; } }
     }
 
     public struct ContactPoint
     {
         internal Vector3 _point, _normal;
-        internal Collider _thisCollider, _otherCollider;
         public Vector3 point { get { return _point; } }
         public Vector3 normal { get { return _normal; } }
-        public Collider thisCollider { get { return _thisCollider; } }
-        public Collider otherCollider { get { return _otherCollider; } }
-        public float separation { get { return 0f; } }
     }
 
     public class Collision
     {
         internal Collider _collider;
-        internal Vector3 _relativeVelocity;
         internal ContactPoint[] _contacts = new ContactPoint[0];
         public Collider collider { get { return _collider; } }
         public GameObject gameObject { get { return _collider.gameObject; } }
         public Transform transform { get { return _collider.transform; } }
-        public Rigidbody rigidbody { get { return _collider.attachedRigidbody; } }
-        public Vector3 relativeVelocity { get { return _relativeVelocity; } }
         public ContactPoint[] contacts { get { return _contacts; } }
-        public int contactCount { get { return _contacts.Length; } }
-        public ContactPoint GetContact(int index) { return _contacts[index]; }
     }
 
     [Serializable]
     public struct LayerMask
     {
-        static readonly string[] _names = { "Default", "TransparentFX", "Ignore Raycast", null, "Water", "UI" };
         int m_Mask;
         public int value { get { return m_Mask; } set { m_Mask = value; } }
         public static implicit operator int(LayerMask mask) { return mask.m_Mask; }
         public static implicit operator LayerMask(int intVal) { return new LayerMask { m_Mask = intVal }; }
-        public static string LayerToName(int layer) { return layer >= 0 && layer < _names.Length ? _names[layer] ?? "" : ""; }
-        public static int NameToLayer(string layerName) { return Array.IndexOf(_names, layerName); }
-        public static int GetMask(params string[] layerNames)
-        {
-            int mask = 0;
-            foreach (var n in layerNames) { int l = NameToLayer(n); if (l >= 0) mask |= 1 << l; }
-            return mask;
-        }
     }
 
     public static class Physics
     {
         public const int DefaultRaycastLayers = ~(1 << 2);
-        public const int AllLayers = -1;
-        public static bool queriesHitTriggers { get; set; } = true;
-        public static Vector3 gravity { get; set; } = new Vector3(0f, -9.81f, 0f);
 
         static readonly Dictionary<(Collider, Collider), bool> _pairs = new Dictionary<(Collider, Collider), bool>();
 
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers, QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
-        {
-            return Raycast(new Ray(origin, direction), out _, maxDistance, layerMask, queryTriggerInteraction);
-        }
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers, QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
         {
-            return Raycast(new Ray(origin, direction), out hitInfo, maxDistance, layerMask, queryTriggerInteraction);
-        }
-        public static bool Raycast(Ray ray, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers, QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
-        {
-            return Raycast(ray, out _, maxDistance, layerMask, queryTriggerInteraction);
-        }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers, QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
-        {
-            var hits = RaycastAll(ray, maxDistance, layerMask, queryTriggerInteraction);
+            var hits = Hits(new Ray(origin, direction), maxDistance, layerMask, queryTriggerInteraction);
             hitInfo = hits.Length > 0 ? hits[0] : default(RaycastHit);
             return hits.Length > 0;
         }
-        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers, QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
+
+        // Every live collider the ray meets, nearest first; layers outside the mask and, when asked, triggers are skipped.
+        static RaycastHit[] Hits(Ray ray, float maxDistance, int layerMask, QueryTriggerInteraction queryTriggerInteraction)
         {
-            bool triggers = queryTriggerInteraction == QueryTriggerInteraction.Collide || queryTriggerInteraction == QueryTriggerInteraction.UseGlobal && queriesHitTriggers;
             var hits = new List<RaycastHit>();
             foreach (var c in EngineLoop.All<Collider>())
             {
-                if (!c.Live || (layerMask & (1 << c.gameObject.layer)) == 0 || c._isTrigger && !triggers) continue;
+                if (!c.Live || (layerMask & (1 << c.gameObject.layer)) == 0 || c._isTrigger && queryTriggerInteraction == QueryTriggerInteraction.Ignore) continue;
                 var hit = default(RaycastHit);
                 if (Intersect(c, ray, maxDistance, ref hit)) hits.Add(hit);
             }
             hits.Sort((a, b) => a.distance.CompareTo(b.distance));
             return hits.ToArray();
-        }
-        public static Collider[] OverlapSphere(Vector3 position, float radius, int layerMask = AllLayers, QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
-        {
-            bool triggers = queryTriggerInteraction == QueryTriggerInteraction.Collide || queryTriggerInteraction == QueryTriggerInteraction.UseGlobal && queriesHitTriggers;
-            var found = new List<Collider>();
-            foreach (var c in EngineLoop.All<Collider>())
-                if (c.Live && (layerMask & (1 << c.gameObject.layer)) != 0 && (triggers || !c._isTrigger)
-                    && (c.bounds.ClosestPoint(position) - position).sqrMagnitude <= radius * radius) found.Add(c);
-            return found.ToArray();
         }
 
         // Ray against a collider's box; a ray starting inside the box does not hit it.
@@ -299,12 +216,7 @@ namespace UnityEngine
 
         static Collision MakeCollision(Collider self, Collider other, bool withContact)
         {
-            Rigidbody rs = self.attachedRigidbody, ro = other.attachedRigidbody;
-            var collision = new Collision
-            {
-                _collider = other,
-                _relativeVelocity = (rs != null ? rs._velocity : Vector3.zero) - (ro != null ? ro._velocity : Vector3.zero)
-            };
+            var collision = new Collision { _collider = other };
             if (!withContact) return collision;
             Bounds bs = self.bounds, bo = other.bounds;
             var point = bo.ClosestPoint(bs.center);
@@ -318,7 +230,7 @@ namespace UnityEngine
             }
             var normal = Vector3.zero;
             normal[axis] = delta[axis] >= 0f ? 1f : -1f;
-            collision._contacts = new[] { new ContactPoint { _point = point, _normal = normal, _thisCollider = self, _otherCollider = other } };
+            collision._contacts = new[] { new ContactPoint { _point = point, _normal = normal } };
             return collision;
         }
 

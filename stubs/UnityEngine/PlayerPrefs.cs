@@ -42,7 +42,6 @@ namespace UnityEngine
         public static string GetString(string key, string defaultValue = "") { return Current.strings.TryGetValue(key, out var v) ? v : defaultValue; }
         public static bool HasKey(string key) { var s = Current; return s.ints.ContainsKey(key) || s.floats.ContainsKey(key) || s.strings.ContainsKey(key); }
         public static void DeleteKey(string key) { Remove(Current, key); Save(); }
-        public static void DeleteAll() { var s = Current; s.ints.Clear(); s.floats.Clear(); s.strings.Clear(); Save(); }
 
         public static void Save()
         {

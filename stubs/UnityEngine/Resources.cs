@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: Resources (files under the build output's Resources folder, and registered prefabs), TextAsset, ScriptableObject.
+// Stand-in for the Unity engine: Resources (files under the build output's Resources folder, and registered prefabs) and TextAsset.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -8,33 +8,7 @@ namespace UnityEngine
     public class TextAsset : Object
     {
         internal byte[] _bytes = new byte[0];
-        public TextAsset() { }
-        public TextAsset(string text) { _bytes = System.Text.Encoding.UTF8.GetBytes(text); }
         public string text { get { return System.Text.Encoding.UTF8.GetString(_bytes); } }
-        public byte[] bytes { get { return _bytes; } }
-        public override string ToString() { return text; }
-    }
-
-    public class ScriptableObject : Object
-    {
-        public static T CreateInstance<T>() where T : ScriptableObject { return (T)CreateInstance(typeof(T)); }
-        public static ScriptableObject CreateInstance(Type type)
-        {
-            var so = Make(type);
-            Wake(so);
-            return so;
-        }
-        internal static ScriptableObject Make(Type type)
-        {
-            var so = (ScriptableObject)Activator.CreateInstance(type, true);
-            Cloner.FillDefaults(so, 0);
-            return so;
-        }
-        internal static void Wake(ScriptableObject so)
-        {
-            foreach (var message in new[] { "Awake", "OnEnable" })
-                EngineLoop.FindMethod(so.GetType(), message, 0)?.Invoke(so, null);
-        }
     }
 
     public static partial class Resources
@@ -48,45 +22,26 @@ namespace UnityEngine
             _prefabs[path] = prefab;
             prefab._keep = true;
             foreach (var t in prefab.GetComponentsInChildren<Transform>(true)) t.gameObject._asset = true;
-            prefab._activeSelf = true;
             EngineLoop.RefreshHierarchy(prefab);
         }
 
-        public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
-        public static Object Load(string path) { return Load(path, typeof(Object)); }
-        public static Object Load(string path, Type systemTypeInstance)
+        // A registered prefab, or a TextAsset, Sprite or Texture2D from the file of that name (whatever its extension); else null.
+        public static T Load<T>(string path) where T : Object
         {
-            var type = systemTypeInstance;
+            var type = typeof(T);
             if (_prefabs.TryGetValue(path, out var prefab) && Object.Alive(prefab))
-            {
-                if (type.IsInstanceOfType(prefab)) return prefab;
-                if (typeof(Component).IsAssignableFrom(type)) return prefab.GetComponent(type);
-            }
-            if (_loaded.TryGetValue((path, type), out var cached) && Object.Alive(cached)) return cached;
+                return prefab as T ?? (typeof(Component).IsAssignableFrom(type) ? prefab.GetComponent<T>() : null);
+            if (_loaded.TryGetValue((path, type), out var cached) && Object.Alive(cached)) return (T)cached;
             var file = FindFile(path);
             if (file == null) return null;
             Object asset = null;
-            string name = Path.GetFileNameWithoutExtension(file);
-            if (typeof(ScriptableObject).IsAssignableFrom(type) && type != typeof(ScriptableObject))
-            {
-                if (!file.EndsWith(".json", StringComparison.OrdinalIgnoreCase)) return null;
-                var so = ScriptableObject.Make(type);
-                Json.Overwrite(File.ReadAllText(file), so);
-                ScriptableObject.Wake(so);
-                asset = so;
-            }
-            else if (type.IsAssignableFrom(typeof(TextAsset))) asset = new TextAsset { _bytes = File.ReadAllBytes(file) };
-            else if (type == typeof(Texture2D) || type == typeof(Texture)) asset = Image(file);
-            else if (type == typeof(Sprite))
-            {
-                var texture = Image(file);
-                asset = Sprite.Create(texture, new Rect(0f, 0f, texture.width, texture.height), new Vector2(0.5f, 0.5f));
-            }
-            else if (type == typeof(AudioClip)) asset = new AudioClip();
+            if (type == typeof(TextAsset)) asset = new TextAsset { _bytes = File.ReadAllBytes(file) };
+            else if (type == typeof(Texture2D)) asset = Image(file);
+            else if (type == typeof(Sprite)) asset = new Sprite { _texture = Image(file) };
             if (asset == null) return null;
-            asset.name = name;
+            asset.name = Path.GetFileNameWithoutExtension(file);
             _loaded[(path, type)] = asset;
-            return asset;
+            return (T)asset;
         }
 
         static Texture2D Image(string file)

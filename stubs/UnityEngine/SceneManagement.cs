@@ -10,8 +10,6 @@ namespace UnityEngine.SceneManagement
     {
         internal string _name;
         public string name { get { return _name; } }
-        public bool isLoaded { get { return _name != null; } }
-        public bool IsValid() { return _name != null; }
     }
 
     public static class SceneManager
@@ -19,14 +17,12 @@ namespace UnityEngine.SceneManagement
         static Scene _active = new Scene { _name = "" };
         static string _pendingName;
         static LoadSceneMode _pendingMode;
-        internal static double _loadTime;
 
         public static event UnityAction<Scene, LoadSceneMode> sceneLoaded;
         // Set by the player: builds the scene named; false when there is no such scene file.
         public static Func<string, bool> sceneFileLoader;
 
         public static Scene GetActiveScene() { return _active; }
-        public static int sceneCount { get { return 1; } }
 
         // Inside a frame the load happens at the end of that frame, as in Unity; outside one it happens at once.
         public static void LoadScene(string sceneName) { LoadScene(sceneName, LoadSceneMode.Single); }
@@ -35,7 +31,6 @@ namespace UnityEngine.SceneManagement
             if (EngineLoop._inFrame) { _pendingName = sceneName; _pendingMode = mode; }
             else Load(sceneName, mode);
         }
-        public static void LoadScene(int sceneBuildIndex) { LoadScene(sceneBuildIndex.ToString()); }
 
         internal static void LoadPending()
         {
@@ -53,7 +48,6 @@ namespace UnityEngine.SceneManagement
             if (mode == LoadSceneMode.Single)
             {
                 _active = new Scene { _name = sceneName };
-                _loadTime = Time._time;
             }
             sceneFileLoader?.Invoke(sceneName);
             Console.Out.WriteLine("Scene loaded: " + sceneName);
@@ -64,7 +58,6 @@ namespace UnityEngine.SceneManagement
         {
             _active = new Scene { _name = "" };
             _pendingName = null;
-            _loadTime = 0;
             sceneLoaded = null;
         }
     }

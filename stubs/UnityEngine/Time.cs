@@ -10,16 +10,10 @@ namespace UnityEngine
 
         public static float timeScale { get; set; } = 1f;
         public static float fixedDeltaTime { get; set; } = EngineLoop.FixedStep;
-        public static float maximumDeltaTime { get; set; } = 0.3333333f;
         public static float time { get { return (float)(_inFixedStep ? _fixedTime : _time); } }
-        public static float fixedTime { get { return (float)_fixedTime; } }
         public static float deltaTime { get { return _inFixedStep ? fixedDeltaTime : _deltaTime; } }
         public static float unscaledTime { get { return (float)_unscaledTime; } }
         public static float unscaledDeltaTime { get { return _unscaledDeltaTime; } }
-        public static float fixedUnscaledDeltaTime { get { return fixedDeltaTime; } }
-        public static float realtimeSinceStartup { get { return (float)_unscaledTime; } }
-        public static float timeSinceLevelLoad { get { return (float)(_time - SceneManagement.SceneManager._loadTime); } }
-        public static float smoothDeltaTime { get { return _deltaTime; } }
         public static int frameCount { get { return _frameCount; } }
 
         internal static void BeginFrame(float unscaledDelta)

@@ -14,7 +14,8 @@ namespace UnityEngine
 
         public void AddField(string fieldName, string value) { _fields.Add(new KeyValuePair<string, string>(fieldName, value ?? "")); }
         public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
-        public Dictionary<string, string> headers { get { return new Dictionary<string, string> { { "Content-Type", "application/x-www-form-urlencoded" } }; } }
+
+        // The fields, URL-encoded as a form body.
         public byte[] data
         {
             get
@@ -42,20 +43,18 @@ namespace UnityEngine
         {
             public string error;
             public byte[] bytes = new byte[0];
-            public Dictionary<string, string> headers = new Dictionary<string, string>();
         }
 
-        public WWW(string url) : this(url, (byte[])null, null) { }
-        public WWW(string url, WWWForm form) : this(url, form.data, form.headers) { }
-        public WWW(string url, byte[] postData) : this(url, postData, null) { }
-        public WWW(string url, byte[] postData, Dictionary<string, string> headers)
+        public WWW(string url) : this(url, null) { }
+        public WWW(string url, WWWForm form)
         {
+            byte[] postData = form?.data;
             this.url = url;
-            _task = Task.Run(() => Send(url, postData, headers));
+            _task = Task.Run(() => Send(url, postData));
             lock (_pending) _pending.Add(this);
         }
 
-        static async Task<Result> Send(string url, byte[] postData, Dictionary<string, string> headers)
+        static async Task<Result> Send(string url, byte[] postData)
         {
             var result = new Result();
             try
@@ -66,14 +65,9 @@ namespace UnityEngine
                     request.Content = new ByteArrayContent(postData);
                     request.Content.Headers.TryAddWithoutValidation("Content-Type", "application/x-www-form-urlencoded");
                 }
-                if (headers != null)
-                    foreach (var h in headers)
-                        if (h.Key != "Content-Type" && !request.Headers.TryAddWithoutValidation(h.Key, h.Value)) request.Content?.Headers.TryAddWithoutValidation(h.Key, h.Value);
                 using (var response = await _client.SendAsync(request).ConfigureAwait(false))
                 {
                     result.bytes = await response.Content.ReadAsByteArrayAsync().ConfigureAwait(false);
-                    foreach (var h in response.Headers) result.headers[h.Key.ToUpperInvariant()] = string.Join(", ", h.Value);
-                    foreach (var h in response.Content.Headers) result.headers[h.Key.ToUpperInvariant()] = string.Join(", ", h.Value);
                     if (!response.IsSuccessStatusCode) result.error = (int)response.StatusCode + " " + response.ReasonPhrase;
                 }
             }
@@ -98,7 +92,6 @@ namespace UnityEngine
         public string error { get { return isDone ? _result.error : null; } }
         public byte[] bytes { get { return isDone ? _result.bytes : new byte[0]; } }
         public string text { get { return Encoding.UTF8.GetString(bytes); } }
-        public Dictionary<string, string> responseHeaders { get { return isDone ? _result.headers : new Dictionary<string, string>(); } }
         public Texture2D texture
         {
             get
@@ -109,9 +102,6 @@ namespace UnityEngine
             }
         }
         public void Dispose() { }
-
-        public static string EscapeURL(string s) { return WebUtility.UrlEncode(s); }
-        public static string UnEscapeURL(string s) { return WebUtility.UrlDecode(s); }
 
         // Each frame waits for the requests made before it, so a request always ends by the next frame.
         internal static void CompletePending()
