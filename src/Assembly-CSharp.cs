@@ -321,9 +321,8 @@ public class GameUpdatePanelController : UnityEngine.MonoBehaviour {
         this.detailsPanelController.UpdateDetails(listItem);
         // The incompatibility notice shows only for bundles not compatible with the current app.
         this.incompatibleInfoPanel.SetActive(!listItem.gameBundleInfo.isCompatibleWithCurrentApp);
-        // The single download button follows shouldDownload alone, so it is enabled even for a
-        // bundle whose download is not compatible.
-        this.buttonDownload.interactable = listItem.gameBundleInfo.shouldDownload;
+        // As in DownloadAllUpdates, a bundle is downloaded only when it has a compatible download.
+        this.buttonDownload.interactable = listItem.gameBundleInfo.shouldDownload && listItem.gameBundleInfo.hasCompatibleDownload;
     }
 }
 public class ProgressMeter : UnityEngine.MonoBehaviour {

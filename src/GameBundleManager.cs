@@ -60,10 +60,8 @@ public class GameBundleManager : Singleton<GameBundleManager>
 		{
 			Task<string> reading = File.ReadAllTextAsync(installedBundleRecordPath);
 
-			while (!reading.IsCompleted)
-			{
-				yield return null;
-			}
+			// Initializing lasts one frame; the read is then waited for, however long the disk takes.
+			yield return null;
 
 			_installedBundles = JsonSerializer.Deserialize<Dictionary<string, InstalledGameBundle>>(reading.Result, _jsonOptions);
 		}
