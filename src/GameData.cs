@@ -33,6 +33,7 @@ public class GameData
 
 		claimedAchievementRewards.Add(id);
 		GameDataManager.Save();
+		RewardManager.GiveReward(AchievementManager.GetAchievementData(id).reward);
 	}
 
 	public int GetCompletedGameLevelScoreTotal()

@@ -77,6 +77,8 @@ namespace UnityEngine
 
         public static void Reset()
         {
+            // Objects leave as if destroyed, so OnDisable/OnDestroy drop their static event handlers.
+            foreach (var go in _objects.ToArray()) if (!go._destroyed && go.transform._parent == null) DestroyNow(go);
             foreach (var go in _objects) go._destroyed = true;
             foreach (var c in _components) c._destroyed = true;
             _objects.Clear();
