@@ -111,6 +111,17 @@ namespace UnityPlayer
             {
                 return Unquote(text);
             }
+            if (text.StartsWith("\"") && typeof(UnityEngine.Object).IsAssignableFrom(type) && !typeof(Component).IsAssignableFrom(type) && type != typeof(GameObject))
+            {
+                // "name" for an asset (sprite, clip...): a blank one of that name, as the editor would reference.
+                UnityEngine.Object asset = (UnityEngine.Object)Activator.CreateInstance(type, true);
+                asset.name = Unquote(text);
+                return asset;
+            }
+            if (text == "new" && type.IsClass && type.IsDefined(typeof(SerializableAttribute), false) && !typeof(UnityEngine.Object).IsAssignableFrom(type))
+            {
+                return Activator.CreateInstance(type, true);   // a serializable class's default, as an inspector list entry
+            }
             if (type == typeof(object))
             {
                 return text.StartsWith("\"") ? Unquote(text) : text == "true" || text == "false" ? text == "true"
@@ -156,22 +167,26 @@ namespace UnityPlayer
             return value;
         }
 
-        // x,y[,z[,w]] of a vector, or r,g,b,a of a colour; null for other types.
+        // x,y[,z[,w]] of a vector, r,g,b,a of a colour, or time,value of a curve key; null for other types.
         static FieldInfo[] VectorFields(Type type)
         {
             if (!type.IsValueType)
             {
                 return null;
             }
-            string[] names = type == typeof(Color) ? new[] { "r", "g", "b", "a" } : new[] { "x", "y", "z", "w" };
+            string[] names = type == typeof(Color) ? new[] { "r", "g", "b", "a" } : type == typeof(Keyframe) ? new[] { "time", "value" } : new[] { "x", "y", "z", "w" };
             FieldInfo[] fields = names.Select(n => type.GetField(n, BindingFlags.Instance | BindingFlags.Public)).TakeWhile(f => f != null).ToArray();
             return fields.Length >= 2 && fields.Length == type.GetFields(BindingFlags.Instance | BindingFlags.Public).Length ? fields : null;
         }
 
-        // @OBJ: the object, its Transform, or its component of `type`; @OBJ.TYPE: that component.
+        // @OBJ: the object, its Transform, or its component of `type`; @OBJ.TYPE: that component; @OBJ.TYPE.METHOD: that method as a delegate (an event listener).
         static object Reference(string text, Type type)
         {
             string[] parts = text.Split('.');
+            if (parts.Length == 3 && typeof(Delegate).IsAssignableFrom(type))
+            {
+                return Delegate.CreateDelegate(type, SceneScript.Root(SceneScript.FindObject(parts[0]), parts[1]), parts[2]);
+            }
             if (parts.Length > 2)
             {
                 throw new FormatException();
