@@ -168,10 +168,23 @@ namespace UnityPlayer
             return fields.Length >= 2 && fields.Length == type.GetFields(BindingFlags.Instance | BindingFlags.Public).Length ? fields : null;
         }
 
-        // @OBJ: the object, its Transform, or its component of `type`; @OBJ.TYPE: that component.
+        // @OBJ: the object, its Transform, or its component of `type`; @OBJ.TYPE: that component;
+        // @OBJ.TYPE.METHOD for a delegate (e.g. a UnityAction listener): that component's method.
         static object Reference(string text, Type type)
         {
             string[] parts = text.Split('.');
+            if (parts.Length == 3 && typeof(Delegate).IsAssignableFrom(type))
+            {
+                object target = SceneScript.Root(SceneScript.FindObject(parts[0]), parts[1]);
+                foreach (MethodInfo method in target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+                {
+                    if (method.Name == parts[2] && Delegate.CreateDelegate(type, target, method, false) is Delegate call)
+                    {
+                        return call;
+                    }
+                }
+                throw new FormatException();
+            }
             if (parts.Length > 2)
             {
                 throw new FormatException();
