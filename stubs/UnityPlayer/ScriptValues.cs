@@ -185,7 +185,15 @@ namespace UnityPlayer
             string[] parts = text.Split('.');
             if (parts.Length == 3 && typeof(Delegate).IsAssignableFrom(type))
             {
-                return Delegate.CreateDelegate(type, SceneScript.Root(SceneScript.FindObject(parts[0]), parts[1]), parts[2]);
+                object target = SceneScript.Root(SceneScript.FindObject(parts[0]), parts[1]);
+                foreach (MethodInfo method in target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+                {
+                    if (method.Name == parts[2] && Delegate.CreateDelegate(type, target, method, false) is Delegate call)
+                    {
+                        return call;
+                    }
+                }
+                throw new FormatException();
             }
             if (parts.Length > 2)
             {
