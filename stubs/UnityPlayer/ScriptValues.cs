@@ -107,13 +107,6 @@ namespace UnityPlayer
             {
                 return Collection(text, type);
             }
-            if (text.StartsWith("\"") && typeof(UnityEngine.Object).IsAssignableFrom(type) && !typeof(Component).IsAssignableFrom(type) && type != typeof(GameObject))
-            {
-                // An asset (clip, material...) named in the scene: a new one of that name.
-                UnityEngine.Object asset = (UnityEngine.Object)Activator.CreateInstance(type);
-                asset.name = Unquote(text);
-                return asset;
-            }
             if (type == typeof(string))
             {
                 return Unquote(text);
