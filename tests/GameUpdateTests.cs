@@ -206,13 +206,7 @@ public class GameUpdateTests
     // A fresh engine and data folder, holding the record of installed bundles when one is given, then the panel's scene.
     static void Open(string installedRecord)
     {
-        Scene.Run("");
-        Directory.CreateDirectory(DataPath);
-        if (installedRecord != null)
-        {
-            File.WriteAllText(Path.Combine(DataPath, "InstalledGameBundles.json"), installedRecord);
-        }
-        SceneScript.RunText(Ui, null);
+        Scene.Run(Ui, "InstalledGameBundles.json", installedRecord);
     }
 
     static bool Active(string name)

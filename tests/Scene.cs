@@ -8,15 +8,20 @@ using Xunit;
 
 /// <summary>
 /// Runs a scene script through the player on a fresh engine and saved-data folder, and returns
-/// what it printed.
+/// what it printed. A saved file, when given, is put in the data folder first.
 /// </summary>
 public static class Scene
 {
-    public static string Run(string script)
+    public static string Run(string script, string savedFile = null, string savedText = null)
     {
         EngineLoop.Reset();
         string dataPath = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", dataPath);
+        if (savedText != null)
+        {
+            Directory.CreateDirectory(dataPath);
+            File.WriteAllText(Path.Combine(dataPath, savedFile), savedText);
+        }
         TextWriter console = Console.Out;
         StringWriter output = new StringWriter();
         Console.SetOut(output);

@@ -243,32 +243,15 @@ public class SocialTests
     // Runs a scene signed in as `user`, with a saved game whose completed level scores total 750.
     static string Run(string script, string user = "u1:Ann")
     {
-        // The engine's reset sends no OnDisable, so the last ranking panel would stay subscribed
-        // to the manager's static events.
-        RankingPanelController last = UnityEngine.Object.FindObjectOfType<RankingPanelController>();
-        if (last != null)
-        {
-            UnityEngine.Object.DestroyImmediate(last);
-        }
-        EngineLoop.Reset();
-        string dataPath = Path.Combine(Path.GetTempPath(), "social-tests-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(dataPath);
-        File.WriteAllText(Path.Combine(dataPath, "GameData.json"), "{\"completedGameLevelScores\":{\"Level1\":300,\"Level2\":450}}");
-        Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", dataPath);
         Environment.SetEnvironmentVariable("FACEBOOK_USER", user);
-        TextWriter console = Console.Out;
-        StringWriter output = new StringWriter();
-        Console.SetOut(output);
         try
         {
-            SceneScript.RunText(script, null);
+            return Scene.Run(script, "GameData.json", "{\"completedGameLevelScores\":{\"Level1\":300,\"Level2\":450}}");
         }
         finally
         {
-            Console.SetOut(console);
             Environment.SetEnvironmentVariable("FACEBOOK_USER", null);
         }
-        return output.ToString().Replace("\r", "");
     }
 
     // The values that print and call lines printed, space-separated.
