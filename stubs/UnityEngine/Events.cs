@@ -15,7 +15,6 @@ namespace UnityEngine.Events
 
         internal void Add(Delegate call) { _listeners.Add(call); }
         internal void Remove(Delegate call) { int i = _listeners.LastIndexOf(call); if (i >= 0) _listeners.RemoveAt(i); }
-        public void RemoveAllListeners() { _listeners.Clear(); }
         internal Delegate[] Snapshot() { return _listeners.ToArray(); }
     }
 

@@ -46,7 +46,6 @@ namespace UnityEngine
         [NonSerialized] internal Vector3? _movePosition;
         [NonSerialized] internal Quaternion? _moveRotation;
 
-        public float mass { get { return _mass; } set { _mass = value; } }
         public bool isKinematic { get { return _isKinematic; } set { _isKinematic = value; } }
         public Vector3 velocity { get { return _velocity; } set { _velocity = value; } }
         public Vector3 angularVelocity { get { return _angularVelocity; } set { _angularVelocity = value; } }

@@ -41,7 +41,6 @@ namespace UnityEngine
         public static float GetFloat(string key, float defaultValue = 0f) { return Current.floats.TryGetValue(key, out var v) ? v : defaultValue; }
         public static string GetString(string key, string defaultValue = "") { return Current.strings.TryGetValue(key, out var v) ? v : defaultValue; }
         public static bool HasKey(string key) { var s = Current; return s.ints.ContainsKey(key) || s.floats.ContainsKey(key) || s.strings.ContainsKey(key); }
-        public static void DeleteKey(string key) { Remove(Current, key); Save(); }
 
         public static void Save()
         {

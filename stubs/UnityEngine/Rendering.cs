@@ -12,11 +12,6 @@ namespace UnityEngine
 
         public bool enabled { get { return _enabled; } set { _enabled = value; } }
         public bool isVisible { get { return _enabled && !_destroyed && gameObject.activeInHierarchy; } }
-        public Material sharedMaterial
-        {
-            get { return _sharedMaterials.Length > 0 ? _sharedMaterials[0] : null; }
-            set { _sharedMaterials = new[] { value }; _instanced = false; }
-        }
         public Material material
         {
             get { var m = materials; return m.Length > 0 ? m[0] : null; }
@@ -80,7 +75,6 @@ namespace UnityEngine
         }
 
         public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
-        public bool HasProperty(string name) { return _properties.ContainsKey(name) || name == "_Color"; }
         public void SetFloat(string name, float value) { _properties[name] = value; }
         public float GetFloat(string name) { return _properties.TryGetValue(name, out var v) && v is float f ? f : 0f; }
         public void SetColor(string name, Color value) { _properties[name] = value; }

@@ -14,15 +14,12 @@ namespace UnityEngine.SceneManagement
 
     public static class SceneManager
     {
-        static Scene _active = new Scene { _name = "" };
         static string _pendingName;
         static LoadSceneMode _pendingMode;
 
         public static event UnityAction<Scene, LoadSceneMode> sceneLoaded;
         // Set by the player: builds the scene named; false when there is no such scene file.
         public static Func<string, bool> sceneFileLoader;
-
-        public static Scene GetActiveScene() { return _active; }
 
         // Inside a frame the load happens at the end of that frame, as in Unity; outside one it happens at once.
         public static void LoadScene(string sceneName) { LoadScene(sceneName, LoadSceneMode.Single); }
@@ -45,10 +42,6 @@ namespace UnityEngine.SceneManagement
             if (mode == LoadSceneMode.Single)
                 foreach (var go in EngineLoop.Objects())
                     if (!go._destroyed && go.transform._parent == null && !go._keep && !go._asset) EngineLoop.DestroyNow(go);
-            if (mode == LoadSceneMode.Single)
-            {
-                _active = new Scene { _name = sceneName };
-            }
             sceneFileLoader?.Invoke(sceneName);
             Console.Out.WriteLine("Scene loaded: " + sceneName);
             sceneLoaded?.Invoke(new Scene { _name = sceneName }, mode);
@@ -56,7 +49,6 @@ namespace UnityEngine.SceneManagement
 
         internal static void Reset()
         {
-            _active = new Scene { _name = "" };
             _pendingName = null;
             sceneLoaded = null;
         }

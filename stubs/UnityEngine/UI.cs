@@ -7,10 +7,9 @@ namespace UnityEngine
     public sealed class CanvasGroup : Behaviour
     {
         internal float _alpha = 1f;
-        internal bool _interactable = true, _blocksRaycasts = true;
+        internal bool _interactable = true;
         public float alpha { get { return _alpha; } set { _alpha = Mathf.Clamp01(value); } }
         public bool interactable { get { return _interactable; } set { _interactable = value; } }
-        public bool blocksRaycasts { get { return _blocksRaycasts; } set { _blocksRaycasts = value; } }
     }
 }
 
@@ -33,9 +32,7 @@ namespace UnityEngine.UI
     public abstract class Graphic : UIBehaviour
     {
         internal Color _color = Color.white;
-        internal bool _raycastTarget = true;
         public virtual Color color { get { return _color; } set { _color = value; } }
-        public bool raycastTarget { get { return _raycastTarget; } set { _raycastTarget = value; } }
     }
 
     public abstract class MaskableGraphic : Graphic { }
@@ -43,9 +40,7 @@ namespace UnityEngine.UI
     public class Text : MaskableGraphic
     {
         internal string _text = "";
-        internal int _fontSize = 14;
         public virtual string text { get { return _text; } set { _text = value ?? ""; } }
-        public int fontSize { get { return _fontSize; } set { _fontSize = value; } }
     }
 
     public class Image : MaskableGraphic
@@ -107,19 +102,15 @@ namespace UnityEngine.UI
         public class SliderEvent : UnityEvent<float> { }
 
         internal float _minValue, _maxValue = 1f, _value;
-        internal bool _wholeNumbers;
         internal SliderEvent _onValueChanged = new SliderEvent();
         public SliderEvent onValueChanged { get { return _onValueChanged; } set { _onValueChanged = value; } }
-        public float minValue { get { return _minValue; } set { _minValue = value; this.value = _value; } }
         public float maxValue { get { return _maxValue; } set { _maxValue = value; this.value = _value; } }
-        public bool wholeNumbers { get { return _wholeNumbers; } set { _wholeNumbers = value; this.value = _value; } }
         public float value
         {
             get { return _value; }
             set
             {
                 float v = Mathf.Clamp(value, _minValue, _maxValue);
-                if (_wholeNumbers) v = Mathf.Round(v);
                 if (v == _value) return;
                 _value = v;
                 _onValueChanged.Invoke(v);
