@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Text;
-using System.Text.Json;
 using UnityEngine;
 
 namespace Facebook.Unity
@@ -25,10 +24,9 @@ namespace Facebook.Unity
 
         public static bool IsLoggedIn { get { return AccessToken.CurrentAccessToken != null; } }
 
-        public static void Init(Action onInitComplete = null)
+        public static void Init()
         {
             IsInitialized = true;
-            if (onInitComplete != null) Later(onInitComplete);
         }
 
         public static void LogInWithReadPermissions(IEnumerable<string> permissions, FacebookDelegate<ILoginResult> callback = null)
@@ -50,33 +48,21 @@ namespace Facebook.Unity
         // Answers the Graph paths the game asks for: /{id} or /me, /{id}/picture, /me/achievements (GET and POST).
         public static void API(string query, HttpMethod method, FacebookDelegate<IGraphResult> callback = null, WWWForm formData = null)
         {
-            var result = Graph(query, method, formData);
-            Later(() =>
-            {
-                if (callback != null) callback(result);
-            });
+            Answer(callback, Graph(query, method, formData));
         }
 
         public static void FeedShare(string toId = "", Uri link = null, string linkName = "", string linkCaption = "", string linkDescription = "", Uri picture = null, string mediaSource = "", FacebookDelegate<IShareResult> callback = null)
         {
             Console.Out.WriteLine("FB.FeedShare: toId=" + toId + " link=" + link + " linkName=" + linkName + " linkCaption=" + linkCaption
                 + " linkDescription=" + linkDescription + " picture=" + picture + " mediaSource=" + mediaSource);
-            var result = Succeeded(new Dictionary<string, object>());
-            Later(() =>
-            {
-                if (callback != null) callback(result);
-            });
+            Answer(callback, Succeeded(new Dictionary<string, object>()));
         }
 
         public static void AppRequest(string message, IEnumerable<string> to = null, IEnumerable<object> filters = null, IEnumerable<string> excludeIds = null, int? maxRecipients = null, string data = "", string title = "", FacebookDelegate<IAppRequestResult> callback = null)
         {
             Console.Out.WriteLine("FB.AppRequest: message=" + message + " to=" + Join(to) + " filters=" + Join(filters) + " excludeIds=" + Join(excludeIds)
                 + " maxRecipients=" + maxRecipients + " data=" + data + " title=" + title);
-            var result = Succeeded(new Dictionary<string, object>());
-            Later(() =>
-            {
-                if (callback != null) callback(result);
-            });
+            Answer(callback, Succeeded(new Dictionary<string, object>()));
         }
 
         // FACEBOOK_USER ("id:name") names the account; unset, the login is cancelled. Permissions asked for add to those held.
@@ -89,8 +75,6 @@ namespace Facebook.Unity
                 if (string.IsNullOrEmpty(user))
                 {
                     result.Cancelled = true;
-                    result.RawResult = "{\"cancelled\":true}";
-                    result.ResultDictionary = new Dictionary<string, object> { { "cancelled", true } };
                 }
                 else
                 {
@@ -103,14 +87,6 @@ namespace Facebook.Unity
                     foreach (string permission in permissions)
                         if (!granted.Contains(permission)) granted.Add(permission);
                     AccessToken.CurrentAccessToken = new AccessToken(userId, "token-" + userId, granted);
-                    result.AccessToken = AccessToken.CurrentAccessToken;
-                    result.ResultDictionary = new Dictionary<string, object>
-                    {
-                        { "user_id", userId },
-                        { "access_token", result.AccessToken.TokenString },
-                        { "permissions", string.Join(",", granted) }
-                    };
-                    result.RawResult = JsonSerializer.Serialize(result.ResultDictionary);
                 }
                 if (callback != null) callback(result);
             });
@@ -165,12 +141,12 @@ namespace Facebook.Unity
 
         static Result Succeeded(Dictionary<string, object> dictionary)
         {
-            return new Result { ResultDictionary = dictionary, RawResult = JsonSerializer.Serialize(dictionary) };
+            return new Result { ResultDictionary = dictionary };
         }
 
         static Result Failed(string error)
         {
-            return new Result { Error = error, RawResult = JsonSerializer.Serialize(new { error = new { message = error } }) };
+            return new Result { Error = error };
         }
 
         static Dictionary<string, string> ParseQuery(string query)
@@ -195,6 +171,11 @@ namespace Facebook.Unity
         static string Join<T>(IEnumerable<T> items)
         {
             return items == null ? "" : string.Join(",", items);
+        }
+
+        static void Answer<T>(FacebookDelegate<T> callback, T result) where T : IResult
+        {
+            if (callback != null) Later(() => callback(result));
         }
 
         // Callbacks arrive on a later frame, as the SDK answers asynchronously.

@@ -12,13 +12,11 @@ namespace Facebook.Unity
     {
         string Error { get; }
         bool Cancelled { get; }
-        string RawResult { get; }
         IDictionary<string, object> ResultDictionary { get; }
     }
 
     public interface ILoginResult : IResult
     {
-        AccessToken AccessToken { get; }
     }
 
     public interface IGraphResult : IResult
@@ -38,9 +36,7 @@ namespace Facebook.Unity
     {
         public string Error { get; set; }
         public bool Cancelled { get; set; }
-        public string RawResult { get; set; }
         public IDictionary<string, object> ResultDictionary { get; set; }
-        public AccessToken AccessToken { get; set; }
         public Texture2D Texture { get; set; }
     }
 }
