@@ -81,11 +81,7 @@ public class GameServerHost
 
         lock (_lock)
         {
-            if (!_leaderboards.ContainsKey(leaderboardId))
-            {
-                _leaderboards[leaderboardId] = new Dictionary<string, ScoreRecord>();
-            }
-            Record(_leaderboards[leaderboardId], new ScoreRecord { userId = userId, userName = userName, score = score });
+            Record(_leaderboards, leaderboardId, new ScoreRecord { userId = userId, userName = userName, score = score });
         }
         return Results.Json(new { success = true });
     }
@@ -100,9 +96,7 @@ public class GameServerHost
 
         lock (_lock)
         {
-            Dictionary<string, ScoreRecord> board;
-            _leaderboards.TryGetValue(id, out board);
-            return Results.Json(Ranked(board).Select((r, i) => new { fb_id = r.userId, fb_name = r.userName, scores = r.score, rank = i + 1 }).ToList());
+            return Results.Json(Ranked(_leaderboards, id).Select((r, i) => new { fb_id = r.userId, fb_name = r.userName, scores = r.score, rank = i + 1 }).ToList());
         }
     }
 
@@ -122,11 +116,7 @@ public class GameServerHost
 
         lock (_lock)
         {
-            if (!_arenas.ContainsKey(arenaId))
-            {
-                _arenas[arenaId] = new Dictionary<string, ScoreRecord>();
-            }
-            Record(_arenas[arenaId], new ScoreRecord { userId = userId, userName = userName, score = score, characterId = characterId, playerLevel = playerLevel });
+            Record(_arenas, arenaId, new ScoreRecord { userId = userId, userName = userName, score = score, characterId = characterId, playerLevel = playerLevel });
         }
         return Results.Json(new { success = true });
     }
@@ -135,9 +125,7 @@ public class GameServerHost
     {
         lock (_lock)
         {
-            Dictionary<string, ScoreRecord> board;
-            _arenas.TryGetValue(arenaId, out board);
-            return Results.Json(Ranked(board).Select((r, i) => new
+            return Results.Json(Ranked(_arenas, arenaId).Select((r, i) => new
             {
                 user_id = r.userId,
                 user_name = r.userName,
@@ -150,8 +138,13 @@ public class GameServerHost
         }
     }
 
-    static void Record(Dictionary<string, ScoreRecord> board, ScoreRecord record)
+    static void Record<TKey>(Dictionary<TKey, Dictionary<string, ScoreRecord>> boards, TKey key, ScoreRecord record)
     {
+        Dictionary<string, ScoreRecord> board;
+        if (!boards.TryGetValue(key, out board))
+        {
+            boards[key] = board = new Dictionary<string, ScoreRecord>();
+        }
         ScoreRecord best;
         if (!board.TryGetValue(record.userId, out best) || record.score > best.score)
         {
@@ -163,9 +156,10 @@ public class GameServerHost
         }
     }
 
-    static IEnumerable<ScoreRecord> Ranked(Dictionary<string, ScoreRecord> board)
+    static IEnumerable<ScoreRecord> Ranked<TKey>(Dictionary<TKey, Dictionary<string, ScoreRecord>> boards, TKey key)
     {
-        if (board == null)
+        Dictionary<string, ScoreRecord> board;
+        if (!boards.TryGetValue(key, out board))
         {
             return Enumerable.Empty<ScoreRecord>();
         }
@@ -188,11 +182,11 @@ public class GameServerHost
             return File.Exists(datasetPath) ? Results.Text(File.ReadAllText(datasetPath), "application/json") : Results.NotFound();
         }
 
+        string path = Path.Combine(bundlesDir, fileName);
         using (var dataset = JsonDocument.Parse(File.ReadAllText(datasetPath)))
         {
             foreach (var bundle in dataset.RootElement.GetProperty("bundleInfoList").EnumerateArray())
             {
-                string path = Path.Combine(bundlesDir, fileName);
                 if (bundle.GetProperty("fileName").GetString() == fileName && File.Exists(path))
                 {
                     return Results.File(File.ReadAllBytes(path), "application/octet-stream");
