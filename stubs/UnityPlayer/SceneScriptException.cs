@@ -5,7 +5,7 @@ namespace UnityPlayer
 {
     public class SceneScriptException : Exception
     {
-        public SceneScriptException(string message, Exception inner = null) : base(message, inner)
+        public SceneScriptException(string message) : base(message)
         {
         }
 
