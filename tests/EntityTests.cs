@@ -7,7 +7,7 @@ public class EntityTests
     // Values printed by a script, in order.
     static string[] Values(string output)
     {
-        return output.Split('\n', System.StringSplitOptions.RemoveEmptyEntries).Select(l => l.Substring(l.IndexOf('=') + 2)).ToArray();
+        return output.Split('\n', System.StringSplitOptions.RemoveEmptyEntries).Select(Scene.Value).ToArray();
     }
 
     const string Game = @"

@@ -59,8 +59,7 @@ set Panel.RateAppPanelController.stars [@S1 @S2 @S3 @S4 @S5]";
     // The values a script printed ("NAME = value", "-> value"), and other lines as they are, joined by " | ".
     static string Run(string script)
     {
-        return string.Join(" | ", Scene.Run(script).TrimEnd('\n').Split('\n')
-            .Select(l => l.StartsWith("-> ") ? l.Substring(3) : l.Contains(" = ") ? l.Substring(l.IndexOf(" = ") + 3) : l));
+        return string.Join(" | ", Scene.Run(script).TrimEnd('\n').Split('\n').Select(Scene.Value));
     }
 
     [Fact]

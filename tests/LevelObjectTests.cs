@@ -1,4 +1,4 @@
-using System.Text.RegularExpressions;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -8,7 +8,7 @@ public class LevelObjectTests
     // cut down to its value (events heard and log lines stay whole).
     static string Values(string script)
     {
-        return Regex.Replace(Scene.Run(script), @"^(.*? = |-> )", "", RegexOptions.Multiline).TrimEnd('\n').Replace('\n', '|');
+        return string.Join("|", Scene.Run(script).TrimEnd('\n').Split('\n').Select(Scene.Value));
     }
 
     // A player P at the origin and a trigger box T with the given components at 0,0,10.

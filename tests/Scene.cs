@@ -35,4 +35,10 @@ public static class Scene
         }
         return output.ToString().Replace("\r", "");
     }
+
+    // The value a print or call line shows (after "NAME = " or "-> "); any other line as it is.
+    public static string Value(string line)
+    {
+        return line.StartsWith("-> ") ? line.Substring(3) : line.Contains(" = ") ? line.Substring(line.IndexOf(" = ") + 3) : line;
+    }
 }

@@ -257,7 +257,6 @@ public class SocialTests
     // The values that print and call lines printed, space-separated.
     static string Printed(string output)
     {
-        return string.Join(" ", output.Split('\n').Where(l => l.Contains(" = ") || l.StartsWith("-> "))
-            .Select(l => l.StartsWith("-> ") ? l.Substring(3) : l.Substring(l.IndexOf(" = ") + 3)));
+        return string.Join(" ", output.Split('\n').Where(l => l.Contains(" = ") || l.StartsWith("-> ")).Select(Scene.Value));
     }
 }
