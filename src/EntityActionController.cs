@@ -3,14 +3,12 @@ using UnityEngine;
 
 /// <summary>
 /// Holds the entity's equipped weapon and gadgets. ControllableEntity disables it to take action
-/// control away, and ends any interaction in progress.
+/// control away.
 /// </summary>
 public class EntityActionController : MonoBehaviour
 {
     public ControllableEntityWeapon equippedWeapon;
     public List<Gadget> equippedGadgets = new List<Gadget>();
-
-    public bool isInteracting { get; set; }
 
     /// <summary>
     /// Null when no gadget is equipped at the index.
@@ -25,8 +23,10 @@ public class EntityActionController : MonoBehaviour
         return equippedGadgets[index];
     }
 
+    /// <summary>
+    /// Nothing in this build starts an interaction from here, so there is none to end.
+    /// </summary>
     public void ForceEndInteraction()
     {
-        isInteracting = false;
     }
 }
