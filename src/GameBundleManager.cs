@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Text.Json;
-using System.Threading.Tasks;
 
 using UnityEngine;
 
@@ -54,16 +53,12 @@ public class GameBundleManager : Singleton<GameBundleManager>
 
 	IEnumerator ReadInstalledBundleRecord()
 	{
-		isInitializing = true;
-
 		if (File.Exists(installedBundleRecordPath))
 		{
-			Task<string> reading = File.ReadAllTextAsync(installedBundleRecordPath);
-
-			// Initializing lasts one frame; the read is then waited for, however long the disk takes.
+			// Initializing lasts one frame, as a read from disk would.
 			yield return null;
 
-			_installedBundles = JsonSerializer.Deserialize<Dictionary<string, InstalledGameBundle>>(reading.Result, _jsonOptions);
+			_installedBundles = JsonSerializer.Deserialize<Dictionary<string, InstalledGameBundle>>(File.ReadAllText(installedBundleRecordPath), _jsonOptions);
 		}
 
 		isInitializing = false;
