@@ -40,15 +40,11 @@ namespace UnityEngine
             _fullPathHash = name != null ? StringToHash("Base Layer." + name) : stateNameHash;
             _stateStart = Time._time - (float.IsInfinity(normalizedTime) ? 0f : normalizedTime);
         }
-        public void CrossFade(string stateName, float normalizedTransitionDuration) { Play(stateName); }
-        public void CrossFade(int stateHashName, float normalizedTransitionDuration) { Play(stateHashName); }
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
         {
             return new AnimatorStateInfo { _nameHash = _stateHash, _fullPathHash = _fullPathHash, _normalizedTime = (float)(Time._time - _stateStart) };
         }
 
-        public void SetTrigger(string name) { SetTrigger(StringToHash(name)); }
-        public void SetTrigger(int id) { _parameters[id] = true; }
         public void SetBool(string name, bool value) { SetBool(StringToHash(name), value); }
         public void SetBool(int id, bool value) { _parameters[id] = value; }
         public bool GetBool(string name) { return GetBool(StringToHash(name)); }

@@ -15,7 +15,6 @@ namespace UnityEngine
 
         public AudioClip clip { get { return _clip; } set { _clip = value; } }
         public float volume { get { return _volume; } set { _volume = Mathf.Clamp01(value); } }
-        public bool playOnAwake { get { return _playOnAwake; } set { _playOnAwake = value; } }
         public bool isPlaying { get { return _playing; } }
 
         public void Play() { if (isActiveAndEnabled) _playing = true; }

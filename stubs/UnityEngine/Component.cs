@@ -13,19 +13,11 @@ namespace UnityEngine
         public Transform transform { get { return _gameObject.transform; } }
         internal override string GetName() { return _gameObject != null ? _gameObject.name : _name; }
         internal override void SetName(string value) { if (_gameObject != null) _gameObject.name = value; else _name = value; }
-        public string tag { get { return _gameObject.tag; } set { _gameObject.tag = value; } }
-        public bool CompareTag(string tag) { return _gameObject.CompareTag(tag); }
         internal virtual bool EnabledForMessages { get { return true; } }
 
-        public Component GetComponent(Type type) { return _gameObject.GetComponent(type); }
         public T GetComponent<T>() { return _gameObject.GetComponent<T>(); }
-        public Component[] GetComponents(Type type) { return _gameObject.GetComponents(type); }
-        public T[] GetComponents<T>() { return _gameObject.GetComponents<T>(); }
-        public T GetComponentInChildren<T>(bool includeInactive = false) { return _gameObject.GetComponentInChildren<T>(includeInactive); }
-        public Component GetComponentInChildren(Type type, bool includeInactive = false) { return _gameObject.GetComponentInChildren(type, includeInactive); }
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return _gameObject.GetComponentsInChildren<T>(includeInactive); }
         public T GetComponentInParent<T>() { return _gameObject.GetComponentInParent<T>(); }
-        public Component GetComponentInParent(Type type) { return _gameObject.GetComponentInParent(type); }
     }
 
     public class Behaviour : Component

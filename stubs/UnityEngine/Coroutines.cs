@@ -33,7 +33,6 @@ namespace UnityEngine
     public sealed class Coroutine : YieldInstruction
     {
         internal MonoBehaviour _owner;
-        internal IEnumerator _routine;
         internal readonly Stack<IEnumerator> _stack = new Stack<IEnumerator>();
         internal readonly List<Coroutine> _waiters = new List<Coroutine>();
         internal Coroutines.Wait _wait;
@@ -56,7 +55,7 @@ namespace UnityEngine
                 Debug.LogError("Coroutine couldn't be started because the game object '" + owner.name + "' is inactive!");
                 return null;
             }
-            var co = new Coroutine { _owner = owner, _routine = routine };
+            var co = new Coroutine { _owner = owner };
             co._stack.Push(routine);
             _running.Add(co);
             Step(co);

@@ -14,7 +14,6 @@ namespace UnityEngine.Events
         [NonSerialized] internal List<Delegate> _listeners = new List<Delegate>();
 
         internal void Add(Delegate call) { _listeners.Add(call); }
-        internal void Remove(Delegate call) { int i = _listeners.LastIndexOf(call); if (i >= 0) _listeners.RemoveAt(i); }
         internal Delegate[] Snapshot() { return _listeners.ToArray(); }
     }
 
@@ -22,7 +21,6 @@ namespace UnityEngine.Events
     public class UnityEvent : UnityEventBase
     {
         public void AddListener(UnityAction call) { Add(call); }
-        public void RemoveListener(UnityAction call) { Remove(call); }
         public void Invoke() { foreach (UnityAction call in Snapshot()) call(); }
     }
 
@@ -30,7 +28,6 @@ namespace UnityEngine.Events
     public class UnityEvent<T0> : UnityEventBase
     {
         public void AddListener(UnityAction<T0> call) { Add(call); }
-        public void RemoveListener(UnityAction<T0> call) { Remove(call); }
         public void Invoke(T0 arg0) { foreach (UnityAction<T0> call in Snapshot()) call(arg0); }
     }
 }

@@ -21,7 +21,6 @@ namespace UnityEngine
         }
         internal GameObject(bool raw) { EngineLoop.Register(this); }
 
-        public GameObject gameObject { get { return this; } }
         public Transform transform { get { return (Transform)_components[0]; } }
         public string tag { get { return _tag; } set { _tag = value; } }
         public int layer { get { return _layer; } set { _layer = value; } }
@@ -75,16 +74,13 @@ namespace UnityEngine
             return null;
         }
         public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
-        public Component[] GetComponents(Type type) { return Collect<Component>(type, false, false); }
-        public T[] GetComponents<T>() { return Collect<T>(typeof(T), false, false); }
         public T GetComponentInChildren<T>(bool includeInactive = false) { return (T)(object)GetComponentInChildren(typeof(T), includeInactive); }
         public Component GetComponentInChildren(Type type, bool includeInactive = false)
         {
-            var all = Collect<Component>(type, true, includeInactive);
+            var all = Collect<Component>(type, includeInactive);
             return all.Length > 0 ? all[0] : null;
         }
-        public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return Collect<T>(typeof(T), true, includeInactive); }
-        public Component[] GetComponentsInChildren(Type type, bool includeInactive = false) { return Collect<Component>(type, true, includeInactive); }
+        public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return Collect<T>(typeof(T), includeInactive); }
         public T GetComponentInParent<T>() { return (T)(object)GetComponentInParent(typeof(T)); }
         public Component GetComponentInParent(Type type)
         {
@@ -96,20 +92,20 @@ namespace UnityEngine
             return null;
         }
 
-        T[] Collect<T>(Type type, bool children, bool includeInactive)
+        // The components of the type on this object and its children, depth first.
+        T[] Collect<T>(Type type, bool includeInactive)
         {
             var list = new List<T>();
-            CollectInto(list, type, children, includeInactive);
+            CollectInto(list, type, includeInactive);
             return list.ToArray();
         }
-        void CollectInto<T>(List<T> list, Type type, bool children, bool includeInactive)
+        void CollectInto<T>(List<T> list, Type type, bool includeInactive)
         {
-            if (children && !includeInactive && !activeInHierarchy) return;
+            if (!includeInactive && !activeInHierarchy) return;
             foreach (var c in _components)
                 if (!c._destroyed && type.IsInstanceOfType(c)) list.Add((T)(object)c);
-            if (!children) return;
             foreach (var child in transform._children.ToArray())
-                child.gameObject.CollectInto(list, type, true, includeInactive);
+                child.gameObject.CollectInto(list, type, includeInactive);
         }
 
         public static GameObject Find(string name)

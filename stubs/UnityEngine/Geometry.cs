@@ -8,7 +8,6 @@ namespace UnityEngine
     {
         public Vector3 center, extents;
         public Bounds(Vector3 center, Vector3 size) { this.center = center; extents = size * 0.5f; }
-        public Vector3 size { get { return extents * 2f; } set { extents = value * 0.5f; } }
         public Vector3 min { get { return center - extents; } }
         public Vector3 max { get { return center + extents; } }
         public bool Contains(Vector3 point)
@@ -44,7 +43,6 @@ namespace UnityEngine
             distance = (float)Math.Max(tmin, 0);
             return true;
         }
-        public override string ToString() { return "Center: " + center + ", Extents: " + extents; }
     }
 
     public struct Ray
@@ -54,6 +52,5 @@ namespace UnityEngine
         public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; _direction = direction.normalized; }
         public Vector3 direction { get { return _direction; } set { _direction = value.normalized; } }
         public Vector3 GetPoint(float distance) { return origin + _direction * distance; }
-        public override string ToString() { return "Origin: " + origin + ", Dir: " + _direction; }
     }
 }

@@ -39,7 +39,6 @@ namespace UnityEngine
         }
 
         // A deep copy of the object (with a GameObject's whole hierarchy); see Cloner.
-        public static Object Instantiate(Object original) { return Cloner.Clone(original, null, null); }
         public static T Instantiate<T>(T original) where T : Object { return (T)Cloner.Clone(original, null, null); }
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Cloner.Clone(original, position, rotation); }
 

@@ -85,14 +85,12 @@ namespace UnityEngine
         public Vector3 normal { get; set; }
         public float distance { get; set; }
         public Collider collider { get { return _collider; } }
-        public Transform transform { get { return _collider != null ? _collider.transform : null; } }
     }
 
     public struct ContactPoint
     {
-        internal Vector3 _point, _normal;
+        internal Vector3 _point;
         public Vector3 point { get { return _point; } }
-        public Vector3 normal { get { return _normal; } }
     }
 
     public class Collision
@@ -100,8 +98,6 @@ namespace UnityEngine
         internal Collider _collider;
         internal ContactPoint[] _contacts = new ContactPoint[0];
         public Collider collider { get { return _collider; } }
-        public GameObject gameObject { get { return _collider.gameObject; } }
-        public Transform transform { get { return _collider.transform; } }
         public ContactPoint[] contacts { get { return _contacts; } }
     }
 
@@ -217,19 +213,7 @@ namespace UnityEngine
         {
             var collision = new Collision { _collider = other };
             if (!withContact) return collision;
-            Bounds bs = self.bounds, bo = other.bounds;
-            var point = bo.ClosestPoint(bs.center);
-            var delta = bs.center - bo.center;
-            int axis = 0;
-            float least = float.MaxValue;
-            for (int i = 0; i < 3; i++)
-            {
-                float depth = bs.extents[i] + bo.extents[i] - Math.Abs(delta[i]);
-                if (depth < least) { least = depth; axis = i; }
-            }
-            var normal = Vector3.zero;
-            normal[axis] = delta[axis] >= 0f ? 1f : -1f;
-            collision._contacts = new[] { new ContactPoint { _point = point, _normal = normal } };
+            collision._contacts = new[] { new ContactPoint { _point = other.bounds.ClosestPoint(self.bounds.center) } };
             return collision;
         }
 

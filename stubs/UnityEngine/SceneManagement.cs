@@ -6,11 +6,7 @@ namespace UnityEngine.SceneManagement
 {
     public enum LoadSceneMode { Single, Additive }
 
-    public struct Scene
-    {
-        internal string _name;
-        public string name { get { return _name; } }
-    }
+    public struct Scene { }
 
     public static class SceneManager
     {
@@ -44,7 +40,7 @@ namespace UnityEngine.SceneManagement
                     if (!go._destroyed && go.transform._parent == null && !go._keep && !go._asset) EngineLoop.DestroyNow(go);
             sceneFileLoader?.Invoke(sceneName);
             Console.Out.WriteLine("Scene loaded: " + sceneName);
-            sceneLoaded?.Invoke(new Scene { _name = sceneName }, mode);
+            sceneLoaded?.Invoke(new Scene(), mode);
         }
 
         internal static void Reset()

@@ -45,13 +45,9 @@ namespace UnityEngine.UI
 
     public class Image : MaskableGraphic
     {
-        public enum Type { Simple, Sliced, Tiled, Filled }
-
         internal Sprite _sprite;
-        internal Type _type;
         internal float _fillAmount = 1f;
         public Sprite sprite { get { return _sprite; } set { _sprite = value; } }
-        public Type type { get { return _type; } set { _type = value; } }
         public float fillAmount { get { return _fillAmount; } set { _fillAmount = Mathf.Clamp01(value); } }
     }
 
@@ -78,22 +74,8 @@ namespace UnityEngine.UI
 
     public class Toggle : Selectable
     {
-        [Serializable]
-        public class ToggleEvent : UnityEvent<bool> { }
-
         internal bool _isOn;
-        internal ToggleEvent _onValueChanged = new ToggleEvent();
-        public ToggleEvent onValueChanged { get { return _onValueChanged; } set { _onValueChanged = value; } }
-        public bool isOn
-        {
-            get { return _isOn; }
-            set
-            {
-                if (_isOn == value) return;
-                _isOn = value;
-                _onValueChanged.Invoke(value);
-            }
-        }
+        public bool isOn { get { return _isOn; } set { _isOn = value; } }
     }
 
     public class Slider : Selectable
@@ -102,41 +84,13 @@ namespace UnityEngine.UI
         public class SliderEvent : UnityEvent<float> { }
 
         internal float _minValue, _maxValue = 1f, _value;
-        internal SliderEvent _onValueChanged = new SliderEvent();
-        public SliderEvent onValueChanged { get { return _onValueChanged; } set { _onValueChanged = value; } }
-        public float maxValue { get { return _maxValue; } set { _maxValue = value; this.value = _value; } }
-        public float value
-        {
-            get { return _value; }
-            set
-            {
-                float v = Mathf.Clamp(value, _minValue, _maxValue);
-                if (v == _value) return;
-                _value = v;
-                _onValueChanged.Invoke(v);
-            }
-        }
+        public float value { get { return _value; } set { _value = Mathf.Clamp(value, _minValue, _maxValue); } }
     }
 
     public class InputField : Selectable
     {
         [Serializable]
         public class OnChangeEvent : UnityEvent<string> { }
-
-        internal string _text = "";
-        internal OnChangeEvent _onValueChanged = new OnChangeEvent();
-        public OnChangeEvent onValueChanged { get { return _onValueChanged; } set { _onValueChanged = value; } }
-        public string text
-        {
-            get { return _text; }
-            set
-            {
-                value = value ?? "";
-                if (value == _text) return;
-                _text = value;
-                _onValueChanged.Invoke(value);
-            }
-        }
     }
 
     public class ScrollRect : UIBehaviour
