@@ -91,46 +91,9 @@ namespace UnityEngine
     public class Texture2D : Texture
     {
         public Texture2D(int width, int height) { _width = width; _height = height; }
-
-        // Takes the size from PNG or JPEG data; other data gives Unity's 8x8 "invalid image" texture and false.
-        public bool LoadImage(byte[] data)
-        {
-            if (ImageSize(data, out _width, out _height)) return true;
-            _width = _height = 8;
-            return false;
-        }
-
-        static bool ImageSize(byte[] data, out int width, out int height)
-        {
-            width = height = 0;
-            if (data == null) return false;
-            if (data.Length >= 24 && data[0] == 0x89 && data[1] == (byte)'P' && data[2] == (byte)'N' && data[3] == (byte)'G')
-            {
-                width = data[16] << 24 | data[17] << 16 | data[18] << 8 | data[19];
-                height = data[20] << 24 | data[21] << 16 | data[22] << 8 | data[23];
-                return true;
-            }
-            for (int i = 2; data.Length > 3 && data[0] == 0xFF && data[1] == 0xD8 && i + 9 < data.Length;)
-            {
-                if (data[i] != 0xFF) return false;
-                int marker = data[i + 1], length = data[i + 2] << 8 | data[i + 3];
-                if (marker >= 0xC0 && marker <= 0xC3)
-                {
-                    height = data[i + 5] << 8 | data[i + 6];
-                    width = data[i + 7] << 8 | data[i + 8];
-                    return true;
-                }
-                i += 2 + length;
-            }
-            return false;
-        }
     }
 
-    public class Sprite : Object
-    {
-        internal Texture2D _texture;
-        public Texture2D texture { get { return _texture; } }
-    }
+    public class Sprite : Object { }
 
     public class ParticleSystem : Component
     {

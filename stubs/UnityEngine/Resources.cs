@@ -25,30 +25,21 @@ namespace UnityEngine
             EngineLoop.RefreshHierarchy(prefab);
         }
 
-        // A registered prefab, or a TextAsset, Sprite or Texture2D from the file of that name (whatever its extension); else null.
+        // A registered prefab, or a TextAsset or blank Sprite from the file of that name (whatever its extension); else null.
         public static T Load<T>(string path) where T : Object
         {
             var type = typeof(T);
-            if (_prefabs.TryGetValue(path, out var prefab) && Object.Alive(prefab))
-                return prefab as T ?? (typeof(Component).IsAssignableFrom(type) ? prefab.GetComponent<T>() : null);
+            if (_prefabs.TryGetValue(path, out var prefab) && Object.Alive(prefab)) return prefab as T;
             if (_loaded.TryGetValue((path, type), out var cached) && Object.Alive(cached)) return (T)cached;
             var file = FindFile(path);
             if (file == null) return null;
             Object asset = null;
             if (type == typeof(TextAsset)) asset = new TextAsset { _bytes = File.ReadAllBytes(file) };
-            else if (type == typeof(Texture2D)) asset = Image(file);
-            else if (type == typeof(Sprite)) asset = new Sprite { _texture = Image(file) };
+            else if (type == typeof(Sprite)) asset = new Sprite();
             if (asset == null) return null;
             asset.name = Path.GetFileNameWithoutExtension(file);
             _loaded[(path, type)] = asset;
             return (T)asset;
-        }
-
-        static Texture2D Image(string file)
-        {
-            var texture = new Texture2D(8, 8) { name = Path.GetFileNameWithoutExtension(file) };
-            texture.LoadImage(File.ReadAllBytes(file));
-            return texture;
         }
 
         // The file named by a resource path, whatever its extension (.json first).

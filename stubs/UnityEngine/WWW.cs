@@ -92,15 +92,6 @@ namespace UnityEngine
         public string error { get { return isDone ? _result.error : null; } }
         public byte[] bytes { get { return isDone ? _result.bytes : new byte[0]; } }
         public string text { get { return Encoding.UTF8.GetString(bytes); } }
-        public Texture2D texture
-        {
-            get
-            {
-                var t = new Texture2D(8, 8);
-                t.LoadImage(bytes);
-                return t;
-            }
-        }
         public void Dispose() { }
 
         // Each frame waits for the requests made before it, so a request always ends by the next frame.
