@@ -90,6 +90,7 @@ namespace UnityEngine
 
     public class Texture2D : Texture
     {
+        Texture2D() { }   // a scene script's blank texture asset
         public Texture2D(int width, int height) { _width = width; _height = height; }
     }
 
