@@ -7,34 +7,27 @@ namespace UnityEngine
     public class Renderer : Component
     {
         internal bool _enabled = true;
-        internal Material[] _sharedMaterials = new Material[0];
+        internal Material _material;
         [NonSerialized] internal bool _instanced, _wasVisible;
 
         public bool enabled { get { return _enabled; } set { _enabled = value; } }
         public bool isVisible { get { return _enabled && !_destroyed && gameObject.activeInHierarchy; } }
+        // Like Unity, the first read of material gives this renderer its own copy.
         public Material material
-        {
-            get { var m = materials; return m.Length > 0 ? m[0] : null; }
-            set { _sharedMaterials = new[] { value }; _instanced = true; }
-        }
-        // Like Unity, the first access to material(s) gives this renderer its own copies.
-        public Material[] materials
         {
             get
             {
                 if (!_instanced)
                 {
-                    if (_sharedMaterials.Length == 0) _sharedMaterials = new[] { new Material() };
-                    for (int i = 0; i < _sharedMaterials.Length; i++)
-                        if (_sharedMaterials[i] != null) _sharedMaterials[i] = new Material(_sharedMaterials[i]) { name = _sharedMaterials[i].name + " (Instance)" };
+                    _material = _material == null ? new Material() : new Material(_material) { name = _material.name + " (Instance)" };
                     _instanced = true;
                 }
-                return (Material[])_sharedMaterials.Clone();
+                return _material;
             }
-            set { _sharedMaterials = (Material[])value.Clone(); _instanced = true; }
+            set { _material = value; _instanced = true; }
         }
 
-        // Sends OnBecameVisible/OnBecameInvisible when isVisible changes; run once a frame.
+        // Sends OnBecameVisible when isVisible turns true; run once a frame.
         internal static void CheckVisibility()
         {
             foreach (var r in EngineLoop.All<Renderer>())
@@ -42,7 +35,7 @@ namespace UnityEngine
                 bool visible = r.isVisible;
                 if (visible == r._wasVisible) continue;
                 r._wasVisible = visible;
-                EngineLoop.SendToObject(r.gameObject, visible ? "OnBecameVisible" : "OnBecameInvisible", null);
+                if (visible) EngineLoop.SendToObject(r.gameObject, "OnBecameVisible", null);
             }
         }
     }
