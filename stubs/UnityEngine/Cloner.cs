@@ -20,14 +20,7 @@ namespace UnityEngine
         {
             if (!Object.Alive(original)) throw new ArgumentException("The Object you want to instantiate is null.");
             var map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
-            var rootGo = original as GameObject ?? (original as Component)?.gameObject;
-            if (rootGo == null)
-            {
-                var copy = original is Material material ? new Material(material) : (Object)New(original.GetType());
-                if (!(copy is Material)) CopyFields(original, copy, map, 0);
-                copy.name = original.name + "(Clone)";
-                return copy;
-            }
+            var rootGo = original as GameObject ?? ((Component)original).gameObject;
             var root = CopyObject(rootGo, map);
             foreach (var pair in new List<KeyValuePair<object, object>>(map))
                 if (pair.Key is Component) { CopyFields(pair.Key, pair.Value, map, 0); FillDefaults(pair.Value, 0); }
@@ -90,8 +83,7 @@ namespace UnityEngine
             if (value == null) return !type.IsValueType;
             if (value is Object uo) { if (map.TryGetValue(uo, out var mapped)) copy = mapped; return true; }
             var vt = value.GetType();
-            if (vt.IsPrimitive || vt.IsEnum || value is string) return true;
-            if (vt.IsValueType) return true;
+            if (vt.IsValueType || value is string) return true;
             if (depth >= MaxDepth) return false;
             if (value is Array array)
             {

@@ -141,10 +141,8 @@ namespace UnityEngine
         {
             foreach (var e in _entries.ToArray())
             {
-                if (!_entries.Contains(e) || Time._time < e.time - 1e-9) continue;
-                if (!Object.Alive(e.owner)) { _entries.Remove(e); continue; }
-                _entries.Remove(e);
-                EngineLoop.Send(e.owner, e.method, null);
+                if (Time._time < e.time - 1e-9 || !_entries.Remove(e)) continue;
+                if (Object.Alive(e.owner)) EngineLoop.Send(e.owner, e.method, null);
             }
         }
         internal static void Clear() { _entries.Clear(); }

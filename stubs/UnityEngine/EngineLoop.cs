@@ -232,7 +232,6 @@ namespace UnityEngine
         {
             if (c._destroyed) return;
             if (c._enabledCalled) { c._enabledCalled = false; Send(c, "OnDisable", null); }
-            if (c is MonoBehaviour mb) Coroutines.Stop(mb, co => true);
         }
 
         static void MarkDestroyed(Component c)

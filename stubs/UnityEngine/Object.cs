@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine: UnityEngine.Object, the base of engine objects (null once destroyed, Destroy, Instantiate, Find).
 using System;
-using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -45,20 +44,14 @@ namespace UnityEngine
         public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
         public static Object FindObjectOfType(Type type)
         {
-            var all = FindObjectsOfType(type);
-            return all.Length > 0 ? all[0] : null;
-        }
-        static Object[] FindObjectsOfType(Type type)
-        {
-            var found = new List<Object>();
             foreach (var go in EngineLoop.Objects())
             {
                 if (!go.activeInHierarchy) continue;
-                if (type.IsInstanceOfType(go)) found.Add(go);
+                if (type.IsInstanceOfType(go)) return go;
                 foreach (var c in go._components)
-                    if (Alive(c) && type.IsInstanceOfType(c)) found.Add(c);
+                    if (Alive(c) && type.IsInstanceOfType(c)) return c;
             }
-            return found.ToArray();
+            return null;
         }
     }
 }

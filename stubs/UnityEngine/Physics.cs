@@ -116,25 +116,19 @@ namespace UnityEngine
 
         static readonly Dictionary<(Collider, Collider), bool> _pairs = new Dictionary<(Collider, Collider), bool>();
 
+        // The nearest live collider the ray meets; layers outside the mask and, when asked, triggers are skipped.
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers, QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
         {
-            var hits = Hits(new Ray(origin, direction), maxDistance, layerMask, queryTriggerInteraction);
-            hitInfo = hits.Length > 0 ? hits[0] : default(RaycastHit);
-            return hits.Length > 0;
-        }
-
-        // Every live collider the ray meets, nearest first; layers outside the mask and, when asked, triggers are skipped.
-        static RaycastHit[] Hits(Ray ray, float maxDistance, int layerMask, QueryTriggerInteraction queryTriggerInteraction)
-        {
-            var hits = new List<RaycastHit>();
+            var ray = new Ray(origin, direction);
+            hitInfo = default(RaycastHit);
+            bool found = false;
             foreach (var c in EngineLoop.All<Collider>())
             {
                 if (!c.Live || (layerMask & (1 << c.gameObject.layer)) == 0 || c._isTrigger && queryTriggerInteraction == QueryTriggerInteraction.Ignore) continue;
                 var hit = default(RaycastHit);
-                if (Intersect(c, ray, maxDistance, ref hit)) hits.Add(hit);
+                if (Intersect(c, ray, maxDistance, ref hit) && (!found || hit.distance < hitInfo.distance)) { hitInfo = hit; found = true; }
             }
-            hits.Sort((a, b) => a.distance.CompareTo(b.distance));
-            return hits.ToArray();
+            return found;
         }
 
         // Ray against a collider's box; a ray starting inside the box does not hit it.

@@ -20,7 +20,6 @@ namespace UnityEngine
         public static void RegisterPrefab(string path, GameObject prefab)
         {
             _prefabs[path] = prefab;
-            prefab._keep = true;
             foreach (var t in prefab.GetComponentsInChildren<Transform>(true)) t.gameObject._asset = true;
             EngineLoop.RefreshHierarchy(prefab);
         }

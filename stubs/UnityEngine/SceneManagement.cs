@@ -37,7 +37,7 @@ namespace UnityEngine.SceneManagement
         {
             if (mode == LoadSceneMode.Single)
                 foreach (var go in EngineLoop.Objects())
-                    if (!go._destroyed && go.transform._parent == null && !go._keep && !go._asset) EngineLoop.DestroyNow(go);
+                    if (go.transform._parent == null && !go._keep && !go._asset) EngineLoop.DestroyNow(go);
             sceneFileLoader?.Invoke(sceneName);
             Console.Out.WriteLine("Scene loaded: " + sceneName);
             sceneLoaded?.Invoke(new Scene(), mode);
