@@ -47,12 +47,12 @@ namespace UnityEngine
                 Time.BeginFrame(FrameTime);
                 WWW.CompletePending();
                 StartPending();
-                while (Time._fixedTime + Time.fixedDeltaTime <= Time._time + 1e-7)
+                while (Time._fixedTime + FixedStep <= Time._time + 1e-7)
                 {
-                    Time._fixedTime += Time.fixedDeltaTime;
+                    Time._fixedTime += FixedStep;
                     Time._inFixedStep = true;
                     ForEachRunning("FixedUpdate");
-                    Physics.Step(Time.fixedDeltaTime);
+                    Physics.Step(FixedStep);
                     Coroutines.Resume(Coroutines.Wait.Fixed);
                     Time._inFixedStep = false;
                 }

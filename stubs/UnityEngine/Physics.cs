@@ -53,7 +53,7 @@ namespace UnityEngine
         public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force)
         {
             if (_isKinematic) return;
-            float dt = Time.fixedDeltaTime;
+            float dt = EngineLoop.FixedStep;
             switch (mode)
             {
                 case ForceMode.Force: _pendingVelocity += force * (dt / _mass); break;

@@ -9,9 +9,8 @@ namespace UnityEngine
         static int _frameCount;
 
         public static float timeScale { get; set; } = 1f;
-        public static float fixedDeltaTime { get; set; } = EngineLoop.FixedStep;
         public static float time { get { return (float)(_inFixedStep ? _fixedTime : _time); } }
-        public static float deltaTime { get { return _inFixedStep ? fixedDeltaTime : _deltaTime; } }
+        public static float deltaTime { get { return _inFixedStep ? EngineLoop.FixedStep : _deltaTime; } }
         public static float unscaledTime { get { return (float)_unscaledTime; } }
         public static float unscaledDeltaTime { get { return _unscaledDeltaTime; } }
         public static int frameCount { get { return _frameCount; } }
@@ -32,7 +31,6 @@ namespace UnityEngine
             _frameCount = 0;
             _inFixedStep = false;
             timeScale = 1f;
-            fixedDeltaTime = EngineLoop.FixedStep;
         }
     }
 }
