@@ -7,17 +7,16 @@ namespace UnityEngine
 {
     public struct AnimatorStateInfo
     {
-        internal int _nameHash, _fullPathHash;
+        internal int _nameHash;
         internal float _normalizedTime;
-        public bool IsName(string name) { int h = Animator.StringToHash(name); return h == _nameHash || h == _fullPathHash; }
+        public bool IsName(string name) { return Animator.StringToHash(name) == _nameHash; }
         public int shortNameHash { get { return _nameHash; } }
         public float normalizedTime { get { return _normalizedTime; } }
     }
 
     public class Animator : Behaviour
     {
-        static readonly Dictionary<int, string> _names = new Dictionary<int, string>();
-        [NonSerialized] internal int _stateHash, _fullPathHash;
+        [NonSerialized] internal int _stateHash;
         [NonSerialized] internal double _stateStart;
         [NonSerialized] internal Dictionary<int, bool> _parameters = new Dictionary<int, bool>();
 
@@ -25,30 +24,21 @@ namespace UnityEngine
         {
             uint hash = 2166136261;
             foreach (var b in Encoding.UTF8.GetBytes(name)) hash = (hash ^ b) * 16777619;
-            int h = (int)hash;
-            lock (_names) _names[h] = name;
-            return h;
+            return (int)hash;
         }
 
-        // normalizedTime, when given, is where in the one-second state to start.
-        public void Play(string stateName, int layer = -1, float normalizedTime = float.NegativeInfinity) { Play(StringToHash(stateName), layer, normalizedTime); }
-        public void Play(int stateNameHash, int layer = -1, float normalizedTime = float.NegativeInfinity)
+        public void Play(int stateNameHash)
         {
             _stateHash = stateNameHash;
-            string name;
-            lock (_names) _names.TryGetValue(stateNameHash, out name);
-            _fullPathHash = name != null ? StringToHash("Base Layer." + name) : stateNameHash;
-            _stateStart = Time._time - (float.IsInfinity(normalizedTime) ? 0f : normalizedTime);
+            _stateStart = Time._time;
         }
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
         {
-            return new AnimatorStateInfo { _nameHash = _stateHash, _fullPathHash = _fullPathHash, _normalizedTime = (float)(Time._time - _stateStart) };
+            return new AnimatorStateInfo { _nameHash = _stateHash, _normalizedTime = (float)(Time._time - _stateStart) };
         }
 
-        public void SetBool(string name, bool value) { SetBool(StringToHash(name), value); }
         public void SetBool(int id, bool value) { _parameters[id] = value; }
-        public bool GetBool(string name) { return GetBool(StringToHash(name)); }
-        public bool GetBool(int id) { return _parameters.TryGetValue(id, out var v) && v; }
+        public bool GetBool(string name) { return _parameters.TryGetValue(StringToHash(name), out var v) && v; }
     }
 
     [Serializable]
