@@ -45,16 +45,12 @@ namespace UnityEngine
     public struct Keyframe
     {
         public float time, value;
-        public Keyframe(float time, float value) { this.time = time; this.value = value; }
     }
 
     [Serializable]
     public class AnimationCurve
     {
-        [SerializeField] Keyframe[] _keys;
-
-        public AnimationCurve() : this(new Keyframe[0]) { }
-        public AnimationCurve(params Keyframe[] keys) { this.keys = keys ?? new Keyframe[0]; }
+        [SerializeField] Keyframe[] _keys = new Keyframe[0];
 
         public Keyframe[] keys
         {
