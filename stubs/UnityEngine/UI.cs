@@ -7,9 +7,7 @@ namespace UnityEngine
     public sealed class CanvasGroup : Behaviour
     {
         internal float _alpha = 1f;
-        internal bool _interactable = true;
         public float alpha { get { return _alpha; } set { _alpha = Mathf.Clamp01(value); } }
-        public bool interactable { get { return _interactable; } set { _interactable = value; } }
     }
 }
 
@@ -97,11 +95,9 @@ namespace UnityEngine.UI
     {
         internal RectTransform _content;
         internal float _verticalNormalizedPosition = 1f;
-        [NonSerialized] internal Vector2 _velocity;
         public RectTransform content { get { return _content; } set { _content = value; } }
         public float verticalNormalizedPosition { get { return _verticalNormalizedPosition; } set { _verticalNormalizedPosition = value; } }
-        public Vector2 velocity { get { return _velocity; } set { _velocity = value; } }
-        public void StopMovement() { _velocity = Vector2.zero; }
+        public void StopMovement() { }
     }
 }
 
