@@ -34,10 +34,9 @@ namespace UnityEngine
     public class WWW : CustomYieldInstruction, IDisposable
     {
         static readonly HttpClient _client = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
-        static readonly List<WWW> _pending = new List<WWW>();
+        static readonly List<Task> _pending = new List<Task>();
 
         readonly Task<Result> _task;
-        Result _result;
 
         sealed class Result
         {
@@ -49,9 +48,8 @@ namespace UnityEngine
         public WWW(string url, WWWForm form)
         {
             byte[] postData = form?.data;
-            this.url = url;
             _task = Task.Run(() => Send(url, postData));
-            lock (_pending) _pending.Add(this);
+            _pending.Add(_task);
         }
 
         static async Task<Result> Send(string url, byte[] postData)
@@ -78,34 +76,21 @@ namespace UnityEngine
             return result;
         }
 
-        public string url { get; }
-        public bool isDone
-        {
-            get
-            {
-                if (_result == null && _task.IsCompleted) _result = _task.Result;
-                return _result != null;
-            }
-        }
+        public bool isDone { get { return _task.IsCompleted; } }
         public override bool keepWaiting { get { return !isDone; } }
         public float progress { get { return isDone ? 1f : 0f; } }
-        public string error { get { return isDone ? _result.error : null; } }
-        public byte[] bytes { get { return isDone ? _result.bytes : new byte[0]; } }
+        public string error { get { return isDone ? _task.Result.error : null; } }
+        public byte[] bytes { get { return isDone ? _task.Result.bytes : new byte[0]; } }
         public string text { get { return Encoding.UTF8.GetString(bytes); } }
         public void Dispose() { }
 
         // Each frame waits for the requests made before it, so a request always ends by the next frame.
         internal static void CompletePending()
         {
-            WWW[] pending;
-            lock (_pending) { pending = _pending.ToArray(); _pending.Clear(); }
-            foreach (var w in pending)
-            {
-                try { w._task.Wait(); } catch (AggregateException) { }
-                _ = w.isDone;
-            }
+            Task.WaitAll(_pending.ToArray());   // Send catches every error, so this never throws
+            _pending.Clear();
         }
 
-        internal static void ClearPending() { lock (_pending) _pending.Clear(); }
+        internal static void ClearPending() { _pending.Clear(); }
     }
 }
