@@ -11,7 +11,6 @@ namespace UnityEngine
         sealed class Store
         {
             public Dictionary<string, int> ints { get; set; } = new Dictionary<string, int>();
-            public Dictionary<string, float> floats { get; set; } = new Dictionary<string, float>();
             public Dictionary<string, string> strings { get; set; } = new Dictionary<string, string>();
         }
 
@@ -35,12 +34,10 @@ namespace UnityEngine
         }
 
         public static void SetInt(string key, int value) { var s = Current; Remove(s, key); s.ints[key] = value; Save(); }
-        public static void SetFloat(string key, float value) { var s = Current; Remove(s, key); s.floats[key] = value; Save(); }
         public static void SetString(string key, string value) { var s = Current; Remove(s, key); s.strings[key] = value; Save(); }
         public static int GetInt(string key, int defaultValue = 0) { return Current.ints.TryGetValue(key, out var v) ? v : defaultValue; }
-        public static float GetFloat(string key, float defaultValue = 0f) { return Current.floats.TryGetValue(key, out var v) ? v : defaultValue; }
         public static string GetString(string key, string defaultValue = "") { return Current.strings.TryGetValue(key, out var v) ? v : defaultValue; }
-        public static bool HasKey(string key) { var s = Current; return s.ints.ContainsKey(key) || s.floats.ContainsKey(key) || s.strings.ContainsKey(key); }
+        public static bool HasKey(string key) { var s = Current; return s.ints.ContainsKey(key) || s.strings.ContainsKey(key); }
 
         public static void Save()
         {
@@ -49,7 +46,7 @@ namespace UnityEngine
             File.WriteAllText(_loadedFrom, JsonSerializer.Serialize(s, new JsonSerializerOptions { WriteIndented = true }));
         }
 
-        static void Remove(Store s, string key) { s.ints.Remove(key); s.floats.Remove(key); s.strings.Remove(key); }
+        static void Remove(Store s, string key) { s.ints.Remove(key); s.strings.Remove(key); }
 
         internal static void Reset() { _store = null; _loadedFrom = null; }
     }
