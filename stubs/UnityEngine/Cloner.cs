@@ -35,7 +35,7 @@ namespace UnityEngine
         // Makes the copy's objects and components without waking them.
         static GameObject CopyObject(GameObject source, Dictionary<object, object> map)
         {
-            var copy = new GameObject(true) { name = source.name, tag = source.tag, layer = source.layer };
+            var copy = new GameObject(true) { name = source.name, layer = source.layer };
             copy._activeSelf = source._activeSelf;
             map[source] = copy;
             foreach (var c in source._components)

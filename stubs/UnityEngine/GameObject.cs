@@ -10,7 +10,6 @@ namespace UnityEngine
         [NonSerialized] internal bool _activeSelf = true;
         [NonSerialized] internal bool _keep;
         [NonSerialized] internal bool _asset;
-        string _tag = "Untagged";
         int _layer;
 
         public GameObject(string name)
@@ -22,9 +21,7 @@ namespace UnityEngine
         internal GameObject(bool raw) { EngineLoop.Register(this); }
 
         public Transform transform { get { return (Transform)_components[0]; } }
-        public string tag { get { return _tag; } set { _tag = value; } }
         public int layer { get { return _layer; } set { _layer = value; } }
-        public bool CompareTag(string tag) { return _tag == tag; }
         public bool activeSelf { get { return _activeSelf; } }
         public bool activeInHierarchy
         {
