@@ -5,8 +5,6 @@ namespace UnityEngine
 {
     public class Object
     {
-        static int _nextId;
-        [NonSerialized] int _id;
         [NonSerialized] internal bool _destroyed;
         [NonSerialized] internal string _name = "";
 
@@ -14,10 +12,9 @@ namespace UnityEngine
         internal virtual string GetName() { return _name; }
         internal virtual void SetName(string value) { _name = value; }
 
-        internal int GetInstanceID() { return _id != 0 ? _id : (_id = ++_nextId); }
         public override string ToString() { return name + " (" + GetType().FullName + ")"; }
         public override bool Equals(object other) { return other is Object ? ReferenceEquals(this, other) : other == null && !Alive(this); }
-        public override int GetHashCode() { return GetInstanceID(); }
+        public override int GetHashCode() { return base.GetHashCode(); }
 
         internal static bool Alive(Object o) { return (object)o != null && !o._destroyed; }
         public static implicit operator bool(Object o) { return Alive(o); }

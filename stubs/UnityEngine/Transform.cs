@@ -93,7 +93,6 @@ namespace UnityEngine
             go._components.RemoveAt(0);
             _destroyed = true;
             go.Attach(other);
-            other._awoken = true;
         }
     }
 
