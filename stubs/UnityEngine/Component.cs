@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine: Component and Behaviour, the parts attached to a GameObject.
 using System;
-using System.Collections.Generic;
 
 namespace UnityEngine
 {
