@@ -50,7 +50,7 @@ namespace UnityEngine
         Vector3 _direction;
         public Vector3 origin;
         public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; _direction = direction.normalized; }
-        public Vector3 direction { get { return _direction; } set { _direction = value.normalized; } }
+        public Vector3 direction { get { return _direction; } }
         public Vector3 GetPoint(float distance) { return origin + _direction * distance; }
     }
 }
