@@ -51,7 +51,7 @@ namespace UnityEngine
             string found = null;
             foreach (var f in Directory.GetFiles(dir))
             {
-                if (!string.Equals(Path.GetFileNameWithoutExtension(f), name, StringComparison.OrdinalIgnoreCase) || f.EndsWith(".meta")) continue;
+                if (!string.Equals(Path.GetFileNameWithoutExtension(f), name, StringComparison.OrdinalIgnoreCase)) continue;
                 if (f.EndsWith(".json", StringComparison.OrdinalIgnoreCase)) return f;
                 found = found ?? f;
             }
