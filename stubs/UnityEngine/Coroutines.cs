@@ -33,7 +33,6 @@ namespace UnityEngine
     public sealed class Coroutine : YieldInstruction
     {
         internal MonoBehaviour _owner;
-        internal IEnumerator _routine;
         internal readonly Stack<IEnumerator> _stack = new Stack<IEnumerator>();
         internal readonly List<Coroutine> _waiters = new List<Coroutine>();
         internal Coroutines.Wait _wait;
@@ -56,7 +55,7 @@ namespace UnityEngine
                 Debug.LogError("Coroutine couldn't be started because the game object '" + owner.name + "' is inactive!");
                 return null;
             }
-            var co = new Coroutine { _owner = owner, _routine = routine };
+            var co = new Coroutine { _owner = owner };
             co._stack.Push(routine);
             _running.Add(co);
             Step(co);
@@ -142,10 +141,8 @@ namespace UnityEngine
         {
             foreach (var e in _entries.ToArray())
             {
-                if (!_entries.Contains(e) || Time._time < e.time - 1e-9) continue;
-                if (!Object.Alive(e.owner)) { _entries.Remove(e); continue; }
-                _entries.Remove(e);
-                EngineLoop.Send(e.owner, e.method, null);
+                if (Time._time < e.time - 1e-9 || !_entries.Remove(e)) continue;
+                if (Object.Alive(e.owner)) EngineLoop.Send(e.owner, e.method, null);
             }
         }
         internal static void Clear() { _entries.Clear(); }

@@ -1,13 +1,10 @@
 // Stand-in for the Unity engine: UnityEngine.Object, the base of engine objects (null once destroyed, Destroy, Instantiate, Find).
 using System;
-using System.Collections.Generic;
 
 namespace UnityEngine
 {
     public class Object
     {
-        static int _nextId;
-        [NonSerialized] int _id;
         [NonSerialized] internal bool _destroyed;
         [NonSerialized] internal string _name = "";
 
@@ -15,10 +12,9 @@ namespace UnityEngine
         internal virtual string GetName() { return _name; }
         internal virtual void SetName(string value) { _name = value; }
 
-        internal int GetInstanceID() { return _id != 0 ? _id : (_id = ++_nextId); }
         public override string ToString() { return name + " (" + GetType().FullName + ")"; }
         public override bool Equals(object other) { return other is Object ? ReferenceEquals(this, other) : other == null && !Alive(this); }
-        public override int GetHashCode() { return GetInstanceID(); }
+        public override int GetHashCode() { return base.GetHashCode(); }
 
         internal static bool Alive(Object o) { return (object)o != null && !o._destroyed; }
         public static implicit operator bool(Object o) { return Alive(o); }
@@ -39,27 +35,20 @@ namespace UnityEngine
         }
 
         // A deep copy of the object (with a GameObject's whole hierarchy); see Cloner.
-        public static Object Instantiate(Object original) { return Cloner.Clone(original, null, null); }
         public static T Instantiate<T>(T original) where T : Object { return (T)Cloner.Clone(original, null, null); }
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Cloner.Clone(original, position, rotation); }
 
         public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
         public static Object FindObjectOfType(Type type)
         {
-            var all = FindObjectsOfType(type);
-            return all.Length > 0 ? all[0] : null;
-        }
-        static Object[] FindObjectsOfType(Type type)
-        {
-            var found = new List<Object>();
             foreach (var go in EngineLoop.Objects())
             {
                 if (!go.activeInHierarchy) continue;
-                if (type.IsInstanceOfType(go)) found.Add(go);
+                if (type.IsInstanceOfType(go)) return go;
                 foreach (var c in go._components)
-                    if (Alive(c) && type.IsInstanceOfType(c)) found.Add(c);
+                    if (Alive(c) && type.IsInstanceOfType(c)) return c;
             }
-            return found.ToArray();
+            return null;
         }
     }
 }

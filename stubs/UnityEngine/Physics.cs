@@ -53,7 +53,7 @@ namespace UnityEngine
         public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force)
         {
             if (_isKinematic) return;
-            float dt = Time.fixedDeltaTime;
+            float dt = EngineLoop.FixedStep;
             switch (mode)
             {
                 case ForceMode.Force: _pendingVelocity += force * (dt / _mass); break;
@@ -85,14 +85,12 @@ namespace UnityEngine
         public Vector3 normal { get; set; }
         public float distance { get; set; }
         public Collider collider { get { return _collider; } }
-        public Transform transform { get { return _collider != null ? _collider.transform : null; } }
     }
 
     public struct ContactPoint
     {
-        internal Vector3 _point, _normal;
+        internal Vector3 _point;
         public Vector3 point { get { return _point; } }
-        public Vector3 normal { get { return _normal; } }
     }
 
     public class Collision
@@ -100,8 +98,6 @@ namespace UnityEngine
         internal Collider _collider;
         internal ContactPoint[] _contacts = new ContactPoint[0];
         public Collider collider { get { return _collider; } }
-        public GameObject gameObject { get { return _collider.gameObject; } }
-        public Transform transform { get { return _collider.transform; } }
         public ContactPoint[] contacts { get { return _contacts; } }
     }
 
@@ -120,25 +116,19 @@ namespace UnityEngine
 
         static readonly Dictionary<(Collider, Collider), bool> _pairs = new Dictionary<(Collider, Collider), bool>();
 
+        // The nearest live collider the ray meets; layers outside the mask and, when asked, triggers are skipped.
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers, QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
         {
-            var hits = Hits(new Ray(origin, direction), maxDistance, layerMask, queryTriggerInteraction);
-            hitInfo = hits.Length > 0 ? hits[0] : default(RaycastHit);
-            return hits.Length > 0;
-        }
-
-        // Every live collider the ray meets, nearest first; layers outside the mask and, when asked, triggers are skipped.
-        static RaycastHit[] Hits(Ray ray, float maxDistance, int layerMask, QueryTriggerInteraction queryTriggerInteraction)
-        {
-            var hits = new List<RaycastHit>();
+            var ray = new Ray(origin, direction);
+            hitInfo = default(RaycastHit);
+            bool found = false;
             foreach (var c in EngineLoop.All<Collider>())
             {
                 if (!c.Live || (layerMask & (1 << c.gameObject.layer)) == 0 || c._isTrigger && queryTriggerInteraction == QueryTriggerInteraction.Ignore) continue;
                 var hit = default(RaycastHit);
-                if (Intersect(c, ray, maxDistance, ref hit)) hits.Add(hit);
+                if (Intersect(c, ray, maxDistance, ref hit) && (!found || hit.distance < hitInfo.distance)) { hitInfo = hit; found = true; }
             }
-            hits.Sort((a, b) => a.distance.CompareTo(b.distance));
-            return hits.ToArray();
+            return found;
         }
 
         // Ray against a collider's box; a ray starting inside the box does not hit it.
@@ -217,19 +207,7 @@ namespace UnityEngine
         {
             var collision = new Collision { _collider = other };
             if (!withContact) return collision;
-            Bounds bs = self.bounds, bo = other.bounds;
-            var point = bo.ClosestPoint(bs.center);
-            var delta = bs.center - bo.center;
-            int axis = 0;
-            float least = float.MaxValue;
-            for (int i = 0; i < 3; i++)
-            {
-                float depth = bs.extents[i] + bo.extents[i] - Math.Abs(delta[i]);
-                if (depth < least) { least = depth; axis = i; }
-            }
-            var normal = Vector3.zero;
-            normal[axis] = delta[axis] >= 0f ? 1f : -1f;
-            collision._contacts = new[] { new ContactPoint { _point = point, _normal = normal } };
+            collision._contacts = new[] { new ContactPoint { _point = other.bounds.ClosestPoint(self.bounds.center) } };
             return collision;
         }
 

@@ -7,34 +7,27 @@ namespace UnityEngine
     public class Renderer : Component
     {
         internal bool _enabled = true;
-        internal Material[] _sharedMaterials = new Material[0];
+        internal Material _material;
         [NonSerialized] internal bool _instanced, _wasVisible;
 
         public bool enabled { get { return _enabled; } set { _enabled = value; } }
         public bool isVisible { get { return _enabled && !_destroyed && gameObject.activeInHierarchy; } }
+        // Like Unity, the first read of material gives this renderer its own copy.
         public Material material
-        {
-            get { var m = materials; return m.Length > 0 ? m[0] : null; }
-            set { _sharedMaterials = new[] { value }; _instanced = true; }
-        }
-        // Like Unity, the first access to material(s) gives this renderer its own copies.
-        public Material[] materials
         {
             get
             {
                 if (!_instanced)
                 {
-                    if (_sharedMaterials.Length == 0) _sharedMaterials = new[] { new Material() };
-                    for (int i = 0; i < _sharedMaterials.Length; i++)
-                        if (_sharedMaterials[i] != null) _sharedMaterials[i] = new Material(_sharedMaterials[i]) { name = _sharedMaterials[i].name + " (Instance)" };
+                    _material = _material == null ? new Material() : new Material(_material) { name = _material.name + " (Instance)" };
                     _instanced = true;
                 }
-                return (Material[])_sharedMaterials.Clone();
+                return _material;
             }
-            set { _sharedMaterials = (Material[])value.Clone(); _instanced = true; }
+            set { _material = value; _instanced = true; }
         }
 
-        // Sends OnBecameVisible/OnBecameInvisible when isVisible changes; run once a frame.
+        // Sends OnBecameVisible when isVisible turns true; run once a frame.
         internal static void CheckVisibility()
         {
             foreach (var r in EngineLoop.All<Renderer>())
@@ -42,7 +35,7 @@ namespace UnityEngine
                 bool visible = r.isVisible;
                 if (visible == r._wasVisible) continue;
                 r._wasVisible = visible;
-                EngineLoop.SendToObject(r.gameObject, visible ? "OnBecameVisible" : "OnBecameInvisible", null);
+                if (visible) EngineLoop.SendToObject(r.gameObject, "OnBecameVisible", null);
             }
         }
     }
@@ -90,47 +83,11 @@ namespace UnityEngine
 
     public class Texture2D : Texture
     {
+        Texture2D() { }   // a scene script's blank texture asset
         public Texture2D(int width, int height) { _width = width; _height = height; }
-
-        // Takes the size from PNG or JPEG data; other data gives Unity's 8x8 "invalid image" texture and false.
-        public bool LoadImage(byte[] data)
-        {
-            if (ImageSize(data, out _width, out _height)) return true;
-            _width = _height = 8;
-            return false;
-        }
-
-        static bool ImageSize(byte[] data, out int width, out int height)
-        {
-            width = height = 0;
-            if (data == null) return false;
-            if (data.Length >= 24 && data[0] == 0x89 && data[1] == (byte)'P' && data[2] == (byte)'N' && data[3] == (byte)'G')
-            {
-                width = data[16] << 24 | data[17] << 16 | data[18] << 8 | data[19];
-                height = data[20] << 24 | data[21] << 16 | data[22] << 8 | data[23];
-                return true;
-            }
-            for (int i = 2; data.Length > 3 && data[0] == 0xFF && data[1] == 0xD8 && i + 9 < data.Length;)
-            {
-                if (data[i] != 0xFF) return false;
-                int marker = data[i + 1], length = data[i + 2] << 8 | data[i + 3];
-                if (marker >= 0xC0 && marker <= 0xC3)
-                {
-                    height = data[i + 5] << 8 | data[i + 6];
-                    width = data[i + 7] << 8 | data[i + 8];
-                    return true;
-                }
-                i += 2 + length;
-            }
-            return false;
-        }
     }
 
-    public class Sprite : Object
-    {
-        internal Texture2D _texture;
-        public Texture2D texture { get { return _texture; } }
-    }
+    public class Sprite : Object { }
 
     public class ParticleSystem : Component
     {

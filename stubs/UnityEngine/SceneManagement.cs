@@ -6,11 +6,7 @@ namespace UnityEngine.SceneManagement
 {
     public enum LoadSceneMode { Single, Additive }
 
-    public struct Scene
-    {
-        internal string _name;
-        public string name { get { return _name; } }
-    }
+    public struct Scene { }
 
     public static class SceneManager
     {
@@ -41,10 +37,10 @@ namespace UnityEngine.SceneManagement
         {
             if (mode == LoadSceneMode.Single)
                 foreach (var go in EngineLoop.Objects())
-                    if (!go._destroyed && go.transform._parent == null && !go._keep && !go._asset) EngineLoop.DestroyNow(go);
+                    if (go.transform._parent == null && !go._keep && !go._asset) EngineLoop.DestroyNow(go);
             sceneFileLoader?.Invoke(sceneName);
             Console.Out.WriteLine("Scene loaded: " + sceneName);
-            sceneLoaded?.Invoke(new Scene { _name = sceneName }, mode);
+            sceneLoaded?.Invoke(new Scene(), mode);
         }
 
         internal static void Reset()
