@@ -81,7 +81,7 @@ namespace UnityEngine.UI
         [Serializable]
         public class SliderEvent : UnityEvent<float> { }
 
-        internal float _minValue, _maxValue = 1f, _value;
+        internal float _minValue = 0f, _maxValue = 1f, _value;
         public float value { get { return _value; } set { _value = Mathf.Clamp(value, _minValue, _maxValue); } }
     }
 
