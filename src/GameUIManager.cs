@@ -7,6 +7,6 @@ using UnityEngine;
 public class GameUIManager : Singleton<GameUIManager>
 {
     public CountdownTimer countdownTimer;
-    public UIViewController pauseMenu;
+    public PauseMenuController pauseMenu;
     public RewardPanelController itemRewardPanel;
 }

@@ -152,9 +152,6 @@ public class EntityTests
         Time.timeScale = 0.5f;
         EngineLoop.Advance(1);
         Assert.Equal(2, hero.energy, 3);
-        Time.timeScale = 0;
-        EngineLoop.Advance(1);
-        Assert.Equal(2, hero.energy, 3);
         Time.timeScale = 1;
         hero.hp = 0;
         EngineLoop.Advance(1);

@@ -87,9 +87,9 @@ print Rate.RateAppPanelController.instance.name"));
     }
 
     [Fact]
-    public void LevelCountdownRunsDownFreezesWhilePausedAndFinishes()
+    public void LevelCountdownRunsDownAndFinishes()
     {
-        Assert.Equal("00:01.50 | 00:01.50 | Deactivated | true | Activated | 0 | Activated | Deactivated | Deactivated", Run(TimerUi + @"
+        Assert.Equal("00:01.50 | Deactivated | true | Activated | 0 | Activated | Deactivated | Deactivated", Run(TimerUi + @"
 object TimeUp
 add TimeUp GameEventObject
 prefab GameEvents/TimeUp TimeUp
@@ -102,10 +102,6 @@ set Level.LevelCountdownTimerController.countdownFinishedEvent ""TimeUp""
 call Level.LevelCountdownTimerController.add_CountdownFinishedEvent @Lost.UIViewController.Show
 run 0.5
 print TimerText.Text.text
-set GM.GameManager.isPaused true
-run 1
-print TimerText.Text.text
-set GM.GameManager.isPaused false
 run 1.6
 print Timer.CountdownTimer.viewState
 print TimeUp(Clone).GameObject.activeSelf
@@ -247,27 +243,58 @@ print CronText.Transform.localScale"));
     }
 
     [Fact]
+    public void PauseMenuFreezesTheCountdownAndRegenerationUntilClosed()
+    {
+        Assert.Equal("00:29.00 | 0.5 | true | 00:29.00 | 0.5 | false | 00:28.00 | 1.5", Run(TimerUi + @"
+object Pause parent=UI inactive
+add Pause PauseMenuController
+set UI.GameUIManager.pauseMenu @Pause
+object Hero
+add Hero PlayerEntity
+object Button
+add Button ButtonPauseMenu
+object Level parent=Levels
+add Level LevelCountdownTimerController
+set Level.LevelCountdownTimerController.duration 30
+run 0.5
+set Hero.PlayerEntity.energy 0
+run 0.5
+print TimerText.Text.text
+print Hero.PlayerEntity.energy
+call Button.ButtonPauseMenu.ShowMenu
+run 2
+print GM.GameManager.isPaused
+print TimerText.Text.text
+print Hero.PlayerEntity.energy
+call Pause.PauseMenuController.Close
+run 1
+print GM.GameManager.isPaused
+print TimerText.Text.text
+print Hero.PlayerEntity.energy"));
+    }
+
+    [Fact]
     public void PauseButtonOpensThePauseMenuOnlyWhileStarted()
     {
         Assert.Equal("Deactivated | Activated | Deactivated", Run(@"
 object GM
 add GM GameManager
 object Pause inactive
-add Pause UIViewController
+add Pause PauseMenuController
 object UI
 add UI GameUIManager
 set UI.GameUIManager.pauseMenu @Pause
 object Button
 add Button ButtonPauseMenu
 call Button.ButtonPauseMenu.ShowMenu
-print Pause.UIViewController.viewState
+print Pause.PauseMenuController.viewState
 run 0.1
 call Button.ButtonPauseMenu.ShowMenu
-print Pause.UIViewController.viewState
-call Pause.UIViewController.Close
+print Pause.PauseMenuController.viewState
+call Pause.PauseMenuController.Close
 call GM.GameManager.WinGame true
 call Button.ButtonPauseMenu.ShowMenu
-print Pause.UIViewController.viewState"));
+print Pause.PauseMenuController.viewState"));
     }
 
     [Fact]
