@@ -49,7 +49,7 @@ public class AchievementListItem : Button
 		this.achievementData = achievementData;
 		// Completion and reveal state are read only here; UpdateContent re-reads only the claim
 		// state.
-		isCompleted = AchievementManager.IsAchievementCompleted(achievementData.id);
+		isCompleted = FacebookGameServicesManager.IsAchievementCompletedByCurrentUser(achievementData.id);
 		isRevealed = AchievementManager.IsAchievementRevealed(achievementData.id);
 		UpdateContent();
 	}

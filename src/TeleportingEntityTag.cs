@@ -15,7 +15,9 @@ public class TeleportingEntityTag : MonoBehaviour
 	{
 		// Warden은 OnEnable에서 컴포넌트가 존재하는지 체크함. 딜레이를 주어 Warden의 OnEnable이 끝난 후 Destroy 되도록 처리.
 		yield return null;
-		// Waiting one frame lets other components' OnEnable see the tag before it is removed.
+		// Waiting one frame lets other components' OnEnable see the tag before it is removed; waiting
+		// for the next physics step too lets the destination trigger see it, on a frame without one.
+		yield return new WaitForFixedUpdate();
 		Detach();
 	}
 

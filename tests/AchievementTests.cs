@@ -105,6 +105,12 @@ public class AchievementTests
         run 0.1
         call Fb.FacebookGameServicesManager.LogOut";
 
+    // The user logs in on the achievement panel, which syncs with Facebook and builds the list.
+    const string LogIn = @"
+            run 0.1
+            call Login.FacebookLoginPanelController.Login
+            run 1.5";
+
     const string Items = "List.AchievementItemListController.listItems.";
     const string Details = "Details.AchievementDetailsPanelController.";
 
@@ -124,10 +130,7 @@ public class AchievementTests
     [Fact]
     public void AfterFacebookLoginTheListIsSyncedBuiltAndTheFirstItemFillsTheDetails()
     {
-        string output = Run(600, $@"
-            run 0.1
-            call Login.FacebookLoginPanelController.Login
-            run 1.5
+        string output = Run(600, LogIn + $@"
             print Loading.LoadingViewController.state
             print {Items}0.textName.text
             print {Items}0.textDescription.text
@@ -159,8 +162,7 @@ public class AchievementTests
     [Fact]
     public void ClaimingARewardGivesItShowsItsNameAndRefreshesWhenThePanelCloses()
     {
-        string output = Run(600, $@"
-            run 0.5
+        string output = Run(600, LogIn + $@"
             call {Items}2.onClick.Invoke
             call {Details}ClaimReward
             print RewardPanel.RewardPanelController.instance.textReward.text
@@ -168,13 +170,23 @@ public class AchievementTests
             run 0.5
             print {Details}buttonClaim.gameObject.activeSelf
             print {Details}iconBadgeGlow.gameObject.activeSelf
-            print {Items}2.iconClaimed.activeSelf");
-        Assert.Equal($@"RewardPanel.RewardPanelController.instance.textReward.text = Attack Boost x1
+            print {Items}2.iconClaimed.activeSelf", login: true);
+        Assert.EndsWith($@"RewardPanel.RewardPanelController.instance.textReward.text = Attack Boost x1
 {Details}buttonClaim.gameObject.activeSelf = false
 {Details}iconBadgeGlow.gameObject.activeSelf = true
 {Items}2.iconClaimed.activeSelf = true
 ", output);
         Assert.Equal(1, GameDataManager.gameData.consumableItems["AttackBoost"]);
+    }
+
+    [Fact]
+    public void CompletionIsWhatFacebookHoldsForTheUser()
+    {
+        string script = $@"
+            print {Items}2.iconCompleted.activeSelf
+            print {Items}2.textProgress.text";
+        Assert.EndsWith($"{Items}2.iconCompleted.activeSelf = true\n{Items}2.textProgress.text = \n", Run(10, LogIn + script, FacebookHasCoinCollector, true));
+        Assert.Equal($"{Items}2.iconCompleted.activeSelf = false\n{Items}2.textProgress.text = 100%\n", Run(600, "run 0.5" + script));
     }
 
     [Fact]
@@ -221,19 +233,18 @@ public class AchievementTests
     [Fact]
     public void RewardIsClaimableOnlyWhenCompletedAndOnlyOnceAcrossRestarts()
     {
-        string output = Run(600, $@"
-            run 0.5
+        string output = Run(600, LogIn + $@"
             call {Details}ClaimReward
             print {Details}buttonClaim.gameObject.activeSelf
             call {Items}2.onClick.Invoke
             call {Details}ClaimReward
             call RewardPanel.RewardPanelController.instance.Close
             call {Details}ClaimReward
-            print RewardPanel.RewardPanelController.instance.gameObject.activeSelf");
-        Assert.Equal($"{Details}buttonClaim.gameObject.activeSelf = false\nRewardPanel.RewardPanelController.instance.gameObject.activeSelf = false\n", output);
+            print RewardPanel.RewardPanelController.instance.gameObject.activeSelf", login: true);
+        Assert.EndsWith($"{Details}buttonClaim.gameObject.activeSelf = false\nRewardPanel.RewardPanelController.instance.gameObject.activeSelf = false\n", output);
         Assert.False(GameDataManager.gameData.consumableItems.ContainsKey("SmallRecovery"));
         Assert.Equal(1, GameDataManager.gameData.consumableItems["AttackBoost"]);
-        UnityEngine.EngineLoop.Reset();
+        Scene.Restart();
         Assert.True(GameDataManager.gameData.IsAchievementRewardClaimed(AchievementId.CollectCurrency_Easy));
         Assert.Equal(1, GameDataManager.gameData.consumableItems["AttackBoost"]);
     }
@@ -241,10 +252,7 @@ public class AchievementTests
     [Fact]
     public void OnlyCompletedAchievementsFacebookLacksArePosted()
     {
-        string output = Run(5000, @"
-            run 0.1
-            call Login.FacebookLoginPanelController.Login
-            run 1.5
+        string output = Run(5000, LogIn + @"
             call Fb.FacebookGameServicesManager.GetUnpublishedUserAchievements", FacebookHasCoinCollector, true);
         Assert.Contains("User achievement: 100000000000003\nPost achievement: 100000000000004\nPost unpublished achievement: 100000000000004\n", output);
         Assert.DoesNotContain("Post unpublished achievement: 100000000000003", output);

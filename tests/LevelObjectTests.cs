@@ -137,7 +137,9 @@ print Goal.LevelGoalTrigger.current"));
     [Fact]
     public void TeleportMovesAnEntityThatIsNotSentBack()
     {
-        Assert.Equal("0,0,30|0,90,0|0,0,24.1319|0,0,30", Values(PlayerAnd("EntityTeleportTrigger") + @"
+        // Six walks in, each one frame later in the cycle of frames and physics steps (25 frames apart).
+        string walkIn = "move P 0,0,10\nrun 0.3\nprint P.Transform.position\nmove P 0,0,-5\nrun 0.1\nrun 0.01\n";
+        Assert.Equal(string.Concat(Enumerable.Repeat("0,0,30|", 6)) + "0,90,0|0,0,24.1319|0,0,30", Values(PlayerAnd("EntityTeleportTrigger") + @"
 object D pos=0,0,30 rot=0,90,0
 add D BoxCollider EntityTeleportTrigger EntityValidator
 set D.BoxCollider.isTrigger true
@@ -145,10 +147,7 @@ set D.EntityTeleportTrigger.destination @T
 set D.EntityTeleportTrigger.entityValidator @D
 set T.EntityTeleportTrigger.destination @D
 set T.EntityTeleportTrigger.entityValidator @D
-move P 0,0,10
-run 0.5
-print P.Transform.position
-print P.Transform.eulerAngles
+" + string.Concat(Enumerable.Repeat(walkIn, 6)) + @"print P.Transform.eulerAngles
 set T.EntityTeleportTrigger.teleportDuration 0.4
 move P 0,0,-5
 run 0.1

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using UnityPlayer;
 using Xunit;
@@ -14,7 +15,7 @@ public static class Scene
 {
     public static string Run(string script, string savedFile = null, string savedText = null)
     {
-        EngineLoop.Reset();
+        Restart();
         string dataPath = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", dataPath);
         if (savedText != null)
@@ -34,6 +35,14 @@ public static class Scene
             Console.SetOut(console);
         }
         return output.ToString().Replace("\r", "");
+    }
+
+    // A new start of the game: a fresh engine, and none of the game's statics that a running app keeps.
+    public static void Restart()
+    {
+        EngineLoop.Reset();
+        typeof(GameDataManager).GetField("_gameData", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        typeof(FacebookGameServicesManager).GetProperty("userAchievements").SetValue(null, null);
     }
 
     // The value a print or call line shows (after "NAME = " or "-> "); any other line as it is.
