@@ -20,12 +20,6 @@ public static class GameDataManager
 
 	static GameData _gameData;
 
-	static GameDataManager()
-	{
-		// A reset of the engine starts from the file again, which may sit under a new path.
-		EngineLoop.ResetEvent += () => _gameData = null;
-	}
-
 	static string gameDataFilePath
 	{
 		get { return Path.Combine(Application.persistentDataPath, GameDataFileName); }
