@@ -47,17 +47,14 @@ public class GameBundleManager : Singleton<GameBundleManager>
 
 	void Awake()
 	{
-		StartCoroutine(ReadInstalledBundleRecord());
+		ReadInstalledBundleRecord();
 	}
 
 
-	IEnumerator ReadInstalledBundleRecord()
+	void ReadInstalledBundleRecord()
 	{
 		if (File.Exists(installedBundleRecordPath))
 		{
-			// Initializing lasts one frame, as a read from disk would.
-			yield return null;
-
 			_installedBundles = JsonSerializer.Deserialize<Dictionary<string, InstalledGameBundle>>(File.ReadAllText(installedBundleRecordPath), _jsonOptions);
 		}
 

@@ -35,7 +35,6 @@ public class MessageBox : UIViewController
     }
 
     public Text textMessage;
-    public Button buttonOK;
     public Button buttonYes;
     public Button buttonNo;
 
@@ -43,7 +42,6 @@ public class MessageBox : UIViewController
 
     private void Awake()
     {
-        buttonOK.onClick.AddListener(() => OnButtonClick(MessageBoxResult.OK));
         buttonYes.onClick.AddListener(() => OnButtonClick(MessageBoxResult.Yes));
         buttonNo.onClick.AddListener(() => OnButtonClick(MessageBoxResult.No));
     }
@@ -51,10 +49,6 @@ public class MessageBox : UIViewController
     public void Show(string message, MessageBoxButtons buttons, Action<MessageBoxResult> callback)
     {
         textMessage.text = message;
-
-        buttonOK.gameObject.SetActive(buttons == MessageBoxButtons.OK);
-        buttonYes.gameObject.SetActive(buttons == MessageBoxButtons.YesNo);
-        buttonNo.gameObject.SetActive(buttons == MessageBoxButtons.YesNo);
 
         _callback = callback;
 

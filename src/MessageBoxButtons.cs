@@ -1,5 +1,4 @@
 public enum MessageBoxButtons
 {
-    OK,
     YesNo
 }

@@ -1,6 +1,5 @@
 public enum MessageBoxResult
 {
-    OK,
     Yes,
     No
 }

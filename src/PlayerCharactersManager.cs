@@ -1,13 +1,16 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// Keeps the players of the level by their order; the first one registered is selected.
+/// Keeps the players of the level by their order; the first one in that order is selected.
 /// </summary>
 public class PlayerCharactersManager : Singleton<PlayerCharactersManager>
 {
     private List<KeyValuePair<int, PlayerEntity>> _players = new List<KeyValuePair<int, PlayerEntity>>();
 
-    public PlayerEntity selectedPlayer { get; private set; }
+    public PlayerEntity selectedPlayer
+    {
+        get { return _players.Count > 0 ? _players[0].Value : null; }
+    }
 
     /// <summary>
     /// A player goes after those of a lower or equal order.
@@ -16,10 +19,5 @@ public class PlayerCharactersManager : Singleton<PlayerCharactersManager>
     {
         int index = _players.FindLastIndex(p => p.Key <= order) + 1;
         _players.Insert(index, new KeyValuePair<int, PlayerEntity>(order, player));
-
-        if (selectedPlayer == null)
-        {
-            selectedPlayer = player;
-        }
     }
 }

@@ -354,7 +354,7 @@ public class EntityTests
             print Twin.Entity.hpMax
             print Players.PlayerCharactersManager._players
             print Players.PlayerCharactersManager.selectedPlayer");
-        Assert.Equal(new[] { "false", "0,1,4", "pad1", "Ali_Red", "PlayerAli(Clone)", "30", "[2] 1: PlayerBakar(Clone), 2: PlayerAli(Clone)", "PlayerAli(Clone)" }, Values(output));
+        Assert.Equal(new[] { "false", "0,1,4", "pad1", "Ali_Red", "PlayerAli(Clone)", "30", "[2] 1: PlayerBakar(Clone), 2: PlayerAli(Clone)", "PlayerBakar(Clone)" }, Values(output));
         Assert.Equal(new[] { CharacterId.Ali, CharacterId.Bakar }, GameDataManager.gameData.debutCharacters);
         GameDataManager.gameData.playerEquipments.GetCharacterEquipmentSet(CharacterId.Ali).equipments[EquipmentType.Costume] = "Ali_Blue";
         PlayerEntity ali = PlayerSpawner.SpawnPlayer(CharacterId.Ali, Vector3.zero, Quaternion.identity, 3, false);

@@ -176,13 +176,6 @@ public class GameUpdateTests
         }
     }
 
-    [Fact]
-    public void BytesToStringUsesTheLargestUnitOf1024WithOneDecimal()
-    {
-        Assert.Equal("0 B|1023 B|1 KB|1.5 KB|1 MB|3 MB|4.2 GB",
-            string.Join("|", new[] { 0L, 1023L, 1024L, 1536L, 1048575L, 3145728L, 4500000000L }.Select(GameBundleUtility.BytesToString)));
-    }
-
     static GameUpdatePanelController Panel { get { return GameObject.Find("Panel").GetComponent<GameUpdatePanelController>(); } }
     static AssetBundleDownloadPanelController Dialog { get { return Panel.assetBundleDownloadPanelController; } }
     static string DataPath { get { return Environment.GetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH"); } }

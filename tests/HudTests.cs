@@ -29,16 +29,13 @@ object Levels";
     const string RateUi = @"
 object Box
 object BoxText parent=Box
-object Ok parent=Box
 object Yes parent=Box
 object No parent=Box
 add BoxText Text
-add Ok Button
 add Yes Button
 add No Button
 add Box MessageBox
 set Box.MessageBox.textMessage @BoxText
-set Box.MessageBox.buttonOK @Ok
 set Box.MessageBox.buttonYes @Yes
 set Box.MessageBox.buttonNo @No
 prefab UI/MessageBox Box
@@ -300,7 +297,7 @@ print Pause.PauseMenuController.viewState"));
     [Fact]
     public void RatingAsksForFeedbackAndOpensTheLinks()
     {
-        Assert.Equal("Deactivated | Tell us more? | false | true | OpenURL: mailto:help@example.com?subject=Game%3A%20feedback&body=Hi%20%26%20bye" +
+        Assert.Equal("Deactivated | Tell us more? | OpenURL: mailto:help@example.com?subject=Game%3A%20feedback&body=Hi%20%26%20bye" +
             " | Deactivated | OpenURL: https://play.google.com/store/apps/details?id=com.game | false", Run(RateUi + @"
 set Panel.RateAppPanelController.messageRequestFeedback ""Tell us more?""
 set Panel.RateAppPanelController.feedbackEmailRecipient ""help@example.com""
@@ -311,8 +308,6 @@ call Panel.RateAppPanelController.OnStarToggleClick @S3
 call Panel.RateAppPanelController.Rate
 print Panel.RateAppPanelController.viewState
 print Box.MessageBox.instance.textMessage.text
-print Box.MessageBox.instance.buttonOK.gameObject.activeSelf
-print Box.MessageBox.instance.buttonNo.gameObject.activeSelf
 call Box.MessageBox.instance.buttonYes.onClick.Invoke
 print Box.MessageBox.instance.viewState
 call Panel.RateAppPanelController.Show

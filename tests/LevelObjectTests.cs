@@ -450,6 +450,16 @@ print Bot.Transform.position"));
         rig.transform.SetParent(GameObject.Find("Bot").transform);
         EntityAnimatorController controller = GameObject.Find("Bot").AddComponent<EntityAnimatorController>();
         Assert.Same(controller, AnimatorStateMachineUtility.GetEntityAnimatorController<EntityAnimatorController>(rig.AddComponent<Animator>()));
+        // The debug object stays shown in a development build.
+        System.Environment.SetEnvironmentVariable("UNITY_DEBUG_BUILD", "1");
+        try
+        {
+            Assert.Equal("true", Values("object Fps\nadd Fps DebugObject\nrun 0.1\nprint Fps.GameObject.activeSelf"));
+        }
+        finally
+        {
+            System.Environment.SetEnvironmentVariable("UNITY_DEBUG_BUILD", null);
+        }
     }
 
     [Fact]

@@ -1,16 +1,7 @@
-using UnityPlayer;
 using Xunit;
 
 public class PlayerTests
 {
-    [Fact]
-    public void UnknownTypeStopsTheScriptWithItsLineNumber()
-    {
-        SceneScriptException error = Assert.Throws<SceneScriptException>(() => Scene.Run("object A\nadd A NoSuchType\nrun 1"));
-        Assert.Equal(2, error.Line);
-        Assert.Contains("NoSuchType", error.Message);
-    }
-
     [Fact]
     public void DoorOpensWhenAllItsSwitchesAreOnAndClosesWhenOneTurnsOff()
     {

@@ -29,7 +29,8 @@ namespace UnityEngine
         public static void LogError(object message) { Write(message); }
         public static void LogException(Exception exception) { EngineLoop.LogException(exception); }
         public static void DrawLine(Vector3 start, Vector3 end) { }
-        public static bool isDebugBuild { get { return false; } }
+        // UNITY_DEBUG_BUILD=1: a development build; unset, a release build.
+        public static bool isDebugBuild { get { return Environment.GetEnvironmentVariable("UNITY_DEBUG_BUILD") == "1"; } }
     }
 
     // Seeded, so runs repeat; EngineLoop.Reset reseeds it.
