@@ -14,7 +14,7 @@ public class AchievementPanelController : MonoBehaviour
 	int publishedUserAchievementCount = 0;
 	List<FacebookAchievement> unpublishedUserAchievements;
 
-	void Awake()
+	void OnEnable()
 	{
 		FacebookGameServicesManager.PostUserAchievementCompletedEvent += OnPostUserAchievementCompleted;
 		FacebookGameServicesManager.GetUserAchievementsCompletedEvent += OnGetUserAchievementsCompleted;
@@ -36,6 +36,8 @@ public class AchievementPanelController : MonoBehaviour
 	{
 		FacebookGameServicesManager.PostUserAchievementCompletedEvent -= OnPostUserAchievementCompleted;
 		FacebookGameServicesManager.GetUserAchievementsCompletedEvent -= OnGetUserAchievementsCompleted;
+		facebookLoginPanelController.LoginCompletedEvent -= OnFacebookLoginCompleted;
+		achievementItemListController.ListItemSelectedEvent -= OnListItemSelected;
 	}
 
 	void OnFacebookLoginCompleted()
@@ -118,6 +120,7 @@ public class AchievementPanelController : MonoBehaviour
 		// failed; a missing reply keeps the loading view up.
 		if (publishedUserAchievementCount >= unpublishedUserAchievements.Count)
 		{
+			unpublishedUserAchievements = null;
 			OnPostUnpublishedUserAchievementsCompleted();
 		}
 	}

@@ -8,7 +8,7 @@ public static class AnimatorStateMachineUtility
 	public static T GetEntityAnimatorController<T>(Animator animator) where T : EntityAnimatorController
 	{
 		var controller = animator.GetComponent<EntityAnimatorController>();
-		if (controller == null)
+		if (controller == null && animator.transform.parent != null)
 		{
 			controller = animator.transform.parent.GetComponent<EntityAnimatorController>();
 		}

@@ -259,10 +259,9 @@ public class GameUpdatePanelController : UnityEngine.MonoBehaviour {
         GameBundleInfo[] bundleInfoList = GameBundleManager.downloadedGameBundleDataset.bundleInfoList;
         bool interactable = false;
         for (int i = 0; i < bundleInfoList.Length; i++) {
-            // Download-all is enabled if any bundle needs downloading, even if none of those has a
-            // compatible download. DownloadAllUpdates filters on both flags, so its prompt can
-            // then list zero bundles and a total of 0 bytes.
-            if (bundleInfoList[i].shouldDownload) {
+            // Download-all is enabled only for a bundle DownloadAllUpdates would take: one that
+            // needs downloading and has a compatible download.
+            if (bundleInfoList[i].shouldDownload && bundleInfoList[i].hasCompatibleDownload) {
                 interactable = true;
                 break;
             }
@@ -719,6 +718,11 @@ public class EntityHPDisplay : UnityEngine.MonoBehaviour {
         this.entity.HPUpdatedEvent += this.OnEntityHpUpdated;
         // Pushes the current hp once so the displays are filled before the first change event.
         this.OnEntityHpUpdated(this.entity.hp);
+    }
+    private void OnDestroy() {
+        if (this.entity != null) {
+            this.entity.HPUpdatedEvent -= this.OnEntityHpUpdated;
+        }
     }
     private void OnEntityHpUpdated(int hp) {
         if (this.onHpValueUpdated != null) {

@@ -476,9 +476,8 @@ public class ControllableEntity : Entity, ISpawnable, IHitable
     {
         base.OnStatusEffectRemoved(effect);
 
-        // Re-enabling here can give back action control during a hurt if an effect expires before
-        // the hurt window ends.
-        if (!isImmobilize)
+        // During a hurt, control comes back when the hurt ends.
+        if (!isImmobilize && !isProcessingHurt)
         {
             EnablePlayerActionControl();
         }

@@ -6,16 +6,14 @@ using UnityEngine;
 public class EnergyRecovery : MonoBehaviour
 {
     public float multiplier = 4f;
-    private float oriRefillRate;
 
     private void OnTriggerEnter(Collider otherCollider)
     {
         var playerEntity = otherCollider.GetComponent<PlayerEntity>();
         if (playerEntity != null)
         {
-            // Only one saved rate is kept, so if two players overlap, the second entry overwrites
-            // the first player's original value.
-            this.oriRefillRate = playerEntity.energyRefillRate;
+            // Each exit divides by the multiplier again, so overlapping players and repeated enters
+            // each get back their own rate.
             playerEntity.energyRefillRate *= this.multiplier;
         }
     }
@@ -25,7 +23,7 @@ public class EnergyRecovery : MonoBehaviour
         var playerEntity = otherCollider.GetComponent<PlayerEntity>();
         if (playerEntity != null)
         {
-            playerEntity.energyRefillRate = this.oriRefillRate;
+            playerEntity.energyRefillRate /= this.multiplier;
         }
     }
 }

@@ -223,7 +223,7 @@ public class Entity : MonoBehaviour
         {
             // Checked before the immunity window and defence, so any hit kills; Kill still
             // respects destroyable.
-            Kill(null);
+            Kill(attacker);
             return;
         }
 
@@ -253,7 +253,7 @@ public class Entity : MonoBehaviour
         // infiniteHp entities never reach this kill through damage unless hp was already 0.
         if (hp <= 0)
         {
-            Kill(null);
+            Kill(attacker);
         }
         else
         {

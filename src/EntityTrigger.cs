@@ -73,8 +73,8 @@ public class EntityTrigger : MonoBehaviour
             return;
         }
 
-        // Duplicate enters from several colliders of one entity add it once, but the enter event
-        // still fires each time.
+        // Duplicate enters from several colliders of one entity add it once and fire the enter
+        // event once, as exit does.
         if (!this.detectedEntities.Contains(entity))
         {
             this.detectedEntities.Add(entity);
@@ -82,9 +82,8 @@ public class EntityTrigger : MonoBehaviour
             // re-entered.
             entity.DisabledEvent -= OnEntityDisabled;
             entity.DisabledEvent += OnEntityDisabled;
+            InvokeTriggerEnterEvent(entity);
         }
-
-        InvokeTriggerEnterEvent(entity);
 
         if (this.deactivateOnTriggerEnter)
         {

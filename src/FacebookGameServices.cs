@@ -233,6 +233,8 @@ public class FacebookGameServicesManager : Singleton<FacebookGameServicesManager
 
         if (!string.IsNullOrEmpty(result.Error) || result.Cancelled)
         {
+            if (completionHandler != null)
+                completionHandler(null);
             return;
         }
 
@@ -289,7 +291,7 @@ public class FacebookGameServicesManager : Singleton<FacebookGameServicesManager
 
         if (userPictureCacheLookup.ContainsKey(texture.name))
         {
-            Destroy(userPictureCacheLookup[texture.name]);
+            DestroyCachedPictureTexture(userPictureCacheLookup[texture.name]);
         }
 
         userPictureCacheLookup[texture.name] = texture;
@@ -593,8 +595,7 @@ public class FacebookGameServicesManager : Singleton<FacebookGameServicesManager
 
     private IEnumerator PostingArenaScore(string userId, string userName, CharacterId characterId, ArenaId arenaId, int playerLevel, int score)
     {
-        string url = string.Format(GameServerAPI.PostArenaScoreUrlFormat, userId, userName, characterId, arenaId, playerLevel, score);
-        url = System.Uri.EscapeUriString(url);
+        string url = string.Format(GameServerAPI.PostArenaScoreUrlFormat, WWWHelper.EscapeURL(userId), WWWHelper.EscapeURL(userName), characterId, arenaId, playerLevel, score);
 
         bool isSucceeded = false;
         var form = new WWWForm();

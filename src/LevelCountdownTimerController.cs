@@ -40,7 +40,7 @@ public class LevelCountdownTimerController : MonoBehaviour
                 Destroy(this.gameObject);
             }
         }
-        else if (this.timer.countdown <= 0)
+        else if (this.timer.started && this.timer.countdown <= 0)
         {
             this.OnCountdownFinished();
             if (this.autoDestroy)

@@ -17,8 +17,8 @@ public class PlayerActionTrigger : MonoBehaviour
         {
             if (this.triggerEnterEvent != null)
             {
-                // Invoke is a MonoBehaviour timer, and deactivating this object cancels it; with
-                // deactivateOnTriggered the event still fires only when delayInvoke is 0.
+                // Invoke is a MonoBehaviour timer that deactivating this object does not cancel, so
+                // with deactivateOnTriggered the event still fires after delayInvoke.
                 Invoke("InvokeEvent", this.delayInvoke);
             }
             if (this.deactivateOnTriggered)

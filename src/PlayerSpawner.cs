@@ -49,8 +49,8 @@ public class PlayerSpawner : MonoBehaviour
         if (this.PlayerSpawnedEvent != null)
             this.PlayerSpawnedEvent(this.playerEntity);
 
-        // playerEntity may be null if no prefab was found, and reparenting would then throw.
-        if (this.minimapObject != null)
+        // playerEntity may be null if no prefab was found; the marker is then left where it is.
+        if (this.minimapObject != null && this.playerEntity != null)
         {
             var trans = this.minimapObject.transform;
             // The marker is reparented and zeroed so it follows the spawned player exactly.

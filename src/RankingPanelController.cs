@@ -52,7 +52,7 @@ public class RankingPanelController : MonoBehaviour
 
 
 
-    void Awake()
+    void OnEnable()
     {
         // Listen to Facebook events
         FacebookGameServicesManager.PostScoreCompletedEvent += OnPostScoreCompleted;
@@ -76,6 +76,7 @@ public class RankingPanelController : MonoBehaviour
     {
         FacebookGameServicesManager.PostScoreCompletedEvent -= OnPostScoreCompleted;
         FacebookGameServicesManager.GetScoresCompletedEvent -= OnGetScoresCompleted;
+        facebookLoginPanelController.LoginCompletedEvent -= OnFacebookLoginCompleted;
     }
 
 

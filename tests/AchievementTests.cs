@@ -142,7 +142,12 @@ public class AchievementTests
             print {Items}0.isSelected
             print {Details}textName.text
             print {Details}buttonShare.gameObject.activeSelf
-            print {Details}buttonClaim.gameObject.activeSelf", login: true);
+            print {Details}buttonClaim.gameObject.activeSelf
+            call Panel.GameObject.SetActive false
+            call Panel.GameObject.SetActive true
+            call Panel.AchievementPanelController.GetUserAchievements
+            run 1
+            print Loading.LoadingViewController.state", login: true);
         Assert.Contains("Get user achievements succeeded.\nPost achievement: 100000000000003\nPost unpublished achievement: 100000000000003\n"
             + "Post achievement succeeded.\nSuccessfully posting unpublished achievement: 100000000000003\n", output);
         Assert.EndsWith($@"state = Loaded
@@ -156,6 +161,9 @@ public class AchievementTests
 {Details}textName.text = Coin Collector
 {Details}buttonShare.gameObject.activeSelf = true
 {Details}buttonClaim.gameObject.activeSelf = true
+Get user achievements succeeded.
+User achievement: 100000000000003
+Loading.LoadingViewController.state = Loaded
 ", output);
     }
 

@@ -92,8 +92,12 @@ public class EntityTests
             print A.Entity.hp
             set A.Entity.oneHitDeath true
             call A.Entity.ApplyDamage 1 0,0,0 null
-            print A.Entity.isDestroyed");
-        Assert.Equal(new[] { "7", "false", "5", "5", "2", "2", "2", "true" }, Values(output));
+            print A.Entity.isDestroyed
+            object B
+            add B Entity
+            listen B.Entity.DeathEvent
+            call B.Entity.ApplyDamage 50 0,0,0 @Foe");
+        Assert.Equal(new[] { "7", "false", "5", "5", "2", "2", "2", "true", "B.Entity.DeathEvent(B, Foe)" }, Values(output));
     }
 
     [Fact]

@@ -159,7 +159,7 @@ public class GameUpdateTests
     }
 
     [Fact]
-    public void DownloadAllTakesOnlyCompatibleBundlesToDownloadAndStaysOnForAnyToDownload()
+    public void DownloadAllTakesOnlyCompatibleBundlesToDownloadAndStaysOnWhileOneRemains()
     {
         string bundles = Folder();
         Dataset(bundles, "big 1 3000000000 1.0", "update 2 3000000000 1.0", "future 1 5 2.0", "done 1 7 1.0");
@@ -172,7 +172,7 @@ public class GameUpdateTests
             EngineLoop.Advance(0.5f);
             Assert.Equal("big.bundle update.bundle", string.Join(" ", Installed()));
             Assert.Equal("BIG Installed, UPDATE Installed, FUTURE 5 B Unavailable, DONE Installed", States());
-            Assert.Equal("notice False, one False, all True", Buttons());
+            Assert.Equal("notice False, one False, all False", Buttons());
         }
     }
 

@@ -116,6 +116,15 @@ run 0.1
 print Timer.CountdownTimer.viewState
 print Lost.UIViewController.viewState"));
 
+        // Kept after finishing, it finishes once.
+        Assert.Equal("Level.LevelCountdownTimerController.CountdownFinishedEvent()", Run(TimerUi + @"
+object Level parent=Levels
+add Level LevelCountdownTimerController
+set Level.LevelCountdownTimerController.duration 0.5
+set Level.LevelCountdownTimerController.autoDestroy false
+listen Level.LevelCountdownTimerController.CountdownFinishedEvent
+run 1"));
+
         // Unscaled when asked: a stopped game clock does not hold it.
         Run(TimerUi + @"
 object Level parent=Levels

@@ -66,6 +66,7 @@ print A.GameObject.activeSelf"));
     {
         Assert.Equal("G.EntityTriggerGroup.onTriggerEnter(P)|G.EntityTriggerGroup.onTriggerExit(P)|G.EntityTriggerGroup.onTriggerEnter(P)|" +
             "G.EntityTriggerGroup.onTriggerExit(P)|V.EntityValidator.onValidationFailed()|false", Values(PlayerAnd("EntityTrigger") + @"
+add P BoxCollider
 object T2 pos=0,0,20
 add T2 BoxCollider EntityTrigger
 set T2.BoxCollider.isTrigger true
@@ -450,6 +451,7 @@ print Bot.Transform.position"));
         rig.transform.SetParent(GameObject.Find("Bot").transform);
         EntityAnimatorController controller = GameObject.Find("Bot").AddComponent<EntityAnimatorController>();
         Assert.Same(controller, AnimatorStateMachineUtility.GetEntityAnimatorController<EntityAnimatorController>(rig.AddComponent<Animator>()));
+        Assert.Null(AnimatorStateMachineUtility.GetEntityAnimatorController<EntityAnimatorController>(new GameObject("Root").AddComponent<Animator>()));
         // The debug object stays shown in a development build.
         System.Environment.SetEnvironmentVariable("UNITY_DEBUG_BUILD", "1");
         try

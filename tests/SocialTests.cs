@@ -140,8 +140,13 @@ public class SocialTests
             call Fb.FacebookGameServicesManager.GetCachedUserPicture ""u2""
             call Ranking.RankingPanelController.SelectCurrentUserScore
             print List.RankingItemListController.selectedListItem.textName.text
-            print Content.RectTransform.anchoredPosition");
-        Assert.Equal("4 Cid Bob Ann 750 4 true Cid true Ann 750 3 Success u2 u2 Ann 0,0", Printed(output));
+            print Content.RectTransform.anchoredPosition
+            call Ranking.GameObject.SetActive false
+            call Ranking.GameObject.SetActive true
+            call Ranking.RankingPanelController.GetScores
+            run 0.2
+            print Loading.LoadingViewController.state");
+        Assert.Equal("4 Cid Bob Ann 750 4 true Cid true Ann 750 3 Success u2 u2 Ann 0,0 Success", Printed(output));
     }
 
     [Fact]
