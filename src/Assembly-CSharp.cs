@@ -62,11 +62,11 @@ public class GameUpdateItemListController : UnityEngine.MonoBehaviour {
             // Items start one interval apart: with interval 0.1 and duration 0.2, item 3 begins
             // fading at 0.3s and is fully visible at 0.5s, so neighbouring items overlap their
             // transitions.
-            DG.Tweening.TweenSettingsExtensions.Insert(this.listItemsTransitionSequence, (float)k * this.listItemsTransitionInterval, DG.Tweening.DOTweenModuleUI.DOFade(item.canvasGroup, 1f, this.listItemsTransitionDuration));
+            DG.Tweening.TweenSettingsExtensions.Insert(this.listItemsTransitionSequence, k * this.listItemsTransitionInterval, DG.Tweening.DOTweenModuleUI.DOFade(item.canvasGroup, 1f, this.listItemsTransitionDuration));
             // From() makes each item start 100 units to the right of its laid-out x and slide back
             // into place. This reads localPosition after SetParent, so it depends on where the
             // container has placed the item at this moment.
-            DG.Tweening.TweenSettingsExtensions.Insert(this.listItemsTransitionSequence, (float)k * this.listItemsTransitionInterval, DG.Tweening.TweenSettingsExtensions.From<DG.Tweening.Tweener>(DG.Tweening.ShortcutExtensions.DOLocalMoveX(item.transform, item.transform.localPosition.x + this.listItemsTransitionSlideOffset, this.listItemsTransitionDuration, false)));
+            DG.Tweening.TweenSettingsExtensions.Insert(this.listItemsTransitionSequence, k * this.listItemsTransitionInterval, DG.Tweening.TweenSettingsExtensions.From<DG.Tweening.Tweener>(DG.Tweening.ShortcutExtensions.DOLocalMoveX(item.transform, item.transform.localPosition.x + this.listItemsTransitionSlideOffset, this.listItemsTransitionDuration, false)));
         }
     }
     private void CreateListItem(GameBundleInfo bundleInfo) {
@@ -479,7 +479,7 @@ public class CountdownTimer : ViewController {
             return;
         }
         if (this.viewState == ViewState.Activated && this.started) {
-            this.countdown -= this.speed * (float)(this.unscaledTimeUpdate ? GameTime.unscaledDeltaTime : GameTime.deltaTime);
+            this.countdown -= this.speed * (this.unscaledTimeUpdate ? GameTime.unscaledDeltaTime : GameTime.deltaTime);
             // Clamped at 0, so the timer stays at zero and never goes negative. Nothing here stops
             // it or signals expiry.
             if (this.countdown < 0f) {
@@ -494,14 +494,14 @@ public class CountdownTimer : ViewController {
         this.started = false;
     }
     public void UpdateTimer() {
-        System.TimeSpan timeSpan = System.TimeSpan.FromSeconds((double)this.countdown);
+        System.TimeSpan timeSpan = System.TimeSpan.FromSeconds(this.countdown);
         // Minutes exclude hours, so anything of an hour or more wraps: 3725.5s shows "02:05.50".
         // Milliseconds/10 gives hundredths.
         string text = string.Format(this.timeFormat, timeSpan.Minutes, timeSpan.Seconds, timeSpan.Milliseconds / 10);
         this.textTimer.text = text;
         // The urgent sprite is used from urgentTime down to zero inclusive, e.g. at exactly 10.0s
         // with the default.
-        bool flag = timeSpan.TotalSeconds <= (double)this.urgentTime;
+        bool flag = timeSpan.TotalSeconds <= this.urgentTime;
         this.background.sprite = (flag ? this.backgroundSpriteUrgent : this.backgroundSpriteNormal);
     }
     public void Show(float duration) {
@@ -737,7 +737,7 @@ public class EntityHPDisplay : UnityEngine.MonoBehaviour {
             // Example: hp 37 of hpMax 50 gives 74 for the percent outputs and 0.74 for the range
             // output. With hpMax 0 the float division gives infinity or NaN rather than an
             // exception.
-            num = (float)hp / (float)this.entity.hpMax * 100f;
+            num = (float)hp / this.entity.hpMax * 100f;
         }
         if (this.onHpRangeValueUpdated != null) {
             this.onHpRangeValueUpdated.Invoke(num * 0.01f);

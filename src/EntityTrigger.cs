@@ -16,7 +16,7 @@ public class EntityTrigger : MonoBehaviour
     public bool deactivateOnTriggerEnter;
     public bool deactivateOnTriggerExit;
     public bool ignoreTriggerCollider = true;
-    public LayerMask detectableObjectsLayers = (LayerMask)(-1);
+    public LayerMask detectableObjectsLayers = -1;
     public EntityTriggerEvent onTriggerEnter;
     public EntityTriggerEvent onTriggerExit;
 

@@ -14,7 +14,7 @@ public class EntityValidator : MonoBehaviour
     public bool ignoreDisguisedEntity;
     public bool invokeValidationEvents;
 
-    public LayerMask validObjectsLayers = (LayerMask)(-1);
+    public LayerMask validObjectsLayers = -1;
 
     /// <summary>
     /// Objects without an Entity component are rejected without raising any validation event.

@@ -11,7 +11,7 @@ public class GameEventManager : Singleton<GameEventManager>
 
     public void PlayEvent(GameEventObject eventObject, bool dontDestroyOnLoad)
     {
-        GameObject o = (GameObject)Instantiate(eventObject.gameObject);
+        GameObject o = Instantiate(eventObject.gameObject);
         Activate(o, dontDestroyOnLoad);
     }
 
@@ -25,7 +25,7 @@ public class GameEventManager : Singleton<GameEventManager>
         }
 
         // Prefabs are inactive, so the copy is filled in before its Awake and OnEnable run.
-        GameObject o = (GameObject)Instantiate(prefab);
+        GameObject o = Instantiate(prefab);
         if (initialization != null)
             initialization(o.GetComponent<GameEventObject>());
         Activate(o, dontDestroyOnLoad);

@@ -37,8 +37,8 @@ public class RateAppPanelController : UIViewController
                 // Create instance from prefab
                 if(_instance == null)
                 {
-                    GameObject prefab = (GameObject)Resources.Load<GameObject>(RateAppPanelPrefabInResources);
-                    GameObject o = (GameObject)Instantiate(prefab);
+                    GameObject prefab = Resources.Load<GameObject>(RateAppPanelPrefabInResources);
+                    GameObject o = Instantiate(prefab);
 
                     _instance = o.GetComponent<RateAppPanelController>();
                 }

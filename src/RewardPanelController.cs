@@ -32,8 +32,8 @@ public class RewardPanelController : UIViewController
 				// Create instance from prefab
 				if(_instance == null)
 				{
-					GameObject prefab = (GameObject)Resources.Load<GameObject>(RewardPanelPrefabInResources);
-					GameObject o = (GameObject)Instantiate(prefab);
+					GameObject prefab = Resources.Load<GameObject>(RewardPanelPrefabInResources);
+					GameObject o = Instantiate(prefab);
 
 					_instance = o.GetComponent<RewardPanelController>();
 				}

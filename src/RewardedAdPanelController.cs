@@ -26,8 +26,8 @@ public class RewardedAdPanelController : UIViewController
 				// Create instance from prefab
 				if(_instance == null)
 				{
-					GameObject prefab = (GameObject)Resources.Load<GameObject>(RewardedAdPanelPrefabInResources);
-					GameObject o = (GameObject)Instantiate(prefab);
+					GameObject prefab = Resources.Load<GameObject>(RewardedAdPanelPrefabInResources);
+					GameObject o = Instantiate(prefab);
 
 					_instance = o.GetComponent<RewardedAdPanelController>();
 				}
