@@ -61,8 +61,7 @@ public class AchievementPanelController : MonoBehaviour
 	{
 		// A null list means the fetch failed; the list is then not built and the loading view
 		// shows failure.
-		bool result = userAchievements != null;
-		if (result)
+		if (userAchievements != null)
 		{
 			// Check if there are unpublished/unsynced user achievements and attempt to post them; for example, killing an enemy without internet connection
 			PostUnpublishedUserAchievements();

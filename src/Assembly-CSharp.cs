@@ -439,8 +439,7 @@ public class AlertLevelIndicator : UnityEngine.MonoBehaviour {
     public void alertLevelDecreaseBy(float f) {
         // f is in percent points: alertLevelDecreaseBy(25) at level 0.5 gives 0.25. A negative f
         // raises the level.
-        float value = this.alertLevel - (f / 100f);
-        this.alertLevel = value;  
+        this.alertLevel = this.alertLevel - (f / 100f);
     }
 }
 public class ButtonPauseMenu : UnityEngine.MonoBehaviour {
@@ -497,12 +496,10 @@ public class CountdownTimer : ViewController {
         System.TimeSpan timeSpan = System.TimeSpan.FromSeconds(this.countdown);
         // Minutes exclude hours, so anything of an hour or more wraps: 3725.5s shows "02:05.50".
         // Milliseconds/10 gives hundredths.
-        string text = string.Format(this.timeFormat, timeSpan.Minutes, timeSpan.Seconds, timeSpan.Milliseconds / 10);
-        this.textTimer.text = text;
+        this.textTimer.text = string.Format(this.timeFormat, timeSpan.Minutes, timeSpan.Seconds, timeSpan.Milliseconds / 10);
         // The urgent sprite is used from urgentTime down to zero inclusive, e.g. at exactly 10.0s
         // with the default.
-        bool flag = timeSpan.TotalSeconds <= this.urgentTime;
-        this.background.sprite = (flag ? this.backgroundSpriteUrgent : this.backgroundSpriteNormal);
+        this.background.sprite = (timeSpan.TotalSeconds <= this.urgentTime ? this.backgroundSpriteUrgent : this.backgroundSpriteNormal);
     }
     public void Show(float duration) {
         this.countdown = duration;
@@ -729,8 +726,7 @@ public class EntityHPDisplay : UnityEngine.MonoBehaviour {
             this.onHpValueUpdated.Invoke(hp);
         }
         if (this.onHpTextUpdated != null) {
-            string arg = string.Format(this.hpStringFormat, hp);
-            this.onHpTextUpdated.Invoke(arg);
+            this.onHpTextUpdated.Invoke(string.Format(this.hpStringFormat, hp));
         }
         float num = 0f;
         if (this.entity != null) {
@@ -748,8 +744,7 @@ public class EntityHPDisplay : UnityEngine.MonoBehaviour {
         if (this.onHpPercentTextUpdated != null) {
             // num is a float, so the default "{0}%" prints fractions such as "33.33333%" unless
             // the format sets precision.
-            string arg2 = string.Format(this.hpPercentStringFormat, num);
-            this.onHpPercentTextUpdated.Invoke(arg2);
+            this.onHpPercentTextUpdated.Invoke(string.Format(this.hpPercentStringFormat, num));
         }
     }
 }
