@@ -6,7 +6,7 @@ public class AlertIconController : MonoBehaviour
 	public float activeDuration = 1;
 	public float tweenDuration = 0.3f;
 
-	private float elpasedActiveTime;
+	private float elapsedActiveTime;
 
 	public void ToggleActive(bool value)
 	{
@@ -21,15 +21,15 @@ public class AlertIconController : MonoBehaviour
 		}
 
 		gameObject.SetActive(value);
-		elpasedActiveTime = 0;
+		elapsedActiveTime = 0;
 	}
 
 	private void Update()
 	{
-		elpasedActiveTime += Time.deltaTime;
+		elapsedActiveTime += Time.deltaTime;
 
 		// Hides the icon after activeDuration seconds without a new ToggleActive(true).
-		if(elpasedActiveTime > activeDuration)
+		if(elapsedActiveTime > activeDuration)
 		{
 			ToggleActive(false);
 		}

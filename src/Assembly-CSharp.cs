@@ -728,23 +728,23 @@ public class EntityHPDisplay : UnityEngine.MonoBehaviour {
         if (this.onHpTextUpdated != null) {
             this.onHpTextUpdated.Invoke(string.Format(this.hpStringFormat, hp));
         }
-        float num = 0f;
+        float hpPercent = 0f;
         if (this.entity != null) {
             // Example: hp 37 of hpMax 50 gives 74 for the percent outputs and 0.74 for the range
             // output. With hpMax 0 the float division gives infinity or NaN rather than an
             // exception.
-            num = (float)hp / this.entity.hpMax * 100f;
+            hpPercent = (float)hp / this.entity.hpMax * 100f;
         }
         if (this.onHpRangeValueUpdated != null) {
-            this.onHpRangeValueUpdated.Invoke(num * 0.01f);
+            this.onHpRangeValueUpdated.Invoke(hpPercent * 0.01f);
         }
         if (this.onHpPercentValueUpdated != null) {
-            this.onHpPercentValueUpdated.Invoke(num);
+            this.onHpPercentValueUpdated.Invoke(hpPercent);
         }
         if (this.onHpPercentTextUpdated != null) {
-            // num is a float, so the default "{0}%" prints fractions such as "33.33333%" unless
-            // the format sets precision.
-            this.onHpPercentTextUpdated.Invoke(string.Format(this.hpPercentStringFormat, num));
+            // hpPercent is a float, so the default "{0}%" prints fractions such as "33.33333%"
+            // unless the format sets precision.
+            this.onHpPercentTextUpdated.Invoke(string.Format(this.hpPercentStringFormat, hpPercent));
         }
     }
 }

@@ -263,11 +263,11 @@ public class FacebookGameServicesManager : Singleton<FacebookGameServicesManager
         completionHandler(texture);
     }
 
-    public static Texture2D GetCachedUserPicture(string usedId)
+    public static Texture2D GetCachedUserPicture(string userId)
     {
         Texture2D texture = null;
 
-        userPictureCacheLookup.TryGetValue(usedId, out texture);
+        userPictureCacheLookup.TryGetValue(userId, out texture);
 
         return texture;
     }

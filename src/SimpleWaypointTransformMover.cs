@@ -7,7 +7,7 @@ public class SimpleWaypointTransformMover : MonoBehaviour
 
 	protected virtual void Update()
 	{
-		waypointMover.UpdatMover();
+		waypointMover.UpdateMover();
 		Transform target = waypointMover.GetCurrentWaypoint();
 		if (target == null)
 		{

@@ -18,7 +18,7 @@ public class StatusEffectController : MonoBehaviour
 	public List<StatusAilmentType> statusAilmentImmunityList = new List<StatusAilmentType>();
 
 	// Relative path to StatusEffect prefabs in Resources directory
-	const string StatusEffectPrefabDirectorynResources = "StatusEffects";
+	const string StatusEffectPrefabDirectoryInResources = "StatusEffects";
 
 	protected List<StatusEffect> effects = new List<StatusEffect>();
 
@@ -192,12 +192,12 @@ public class StatusEffectController : MonoBehaviour
 	public StatusEffect CreateStatusEffect<T>() where T : StatusEffect
 	{
 		// Creates a StatusEffect from a prefab and resources directory, named by class and size: e.g. StatusEffect_Freeze_Large
-		string effectPath = string.Format("{0}/{1}_{2}", StatusEffectPrefabDirectorynResources, typeof(T).Name, effectSize);
+		string effectPath = string.Format("{0}/{1}_{2}", StatusEffectPrefabDirectoryInResources, typeof(T).Name, effectSize);
 		GameObject newObject = Resources.Load<GameObject>(effectPath);
 		if (newObject == null)
 		{
 			// Create StatusEffect from the class name without size suffix
-			effectPath = string.Format("{0}/{1}", StatusEffectPrefabDirectorynResources, typeof(T).Name);
+			effectPath = string.Format("{0}/{1}", StatusEffectPrefabDirectoryInResources, typeof(T).Name);
 			newObject = Resources.Load<GameObject>(effectPath);
 		}
 

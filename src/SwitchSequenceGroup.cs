@@ -12,9 +12,9 @@ public class SwitchSequenceGroup : MonoBehaviour
 	{
 		for (int i = 0; i < orderedSwitches.Length; i++)
 		{
-			Switch z_switch = orderedSwitches[i];
+			Switch orderedSwitch = orderedSwitches[i];
 			// The loop-local copy gives each lambda its own switch.
-			z_switch.ValueChangedEvent += (_) => { OnSwitchValueChanged(z_switch); };
+			orderedSwitch.ValueChangedEvent += (_) => { OnSwitchValueChanged(orderedSwitch); };
 		}
 	}
 

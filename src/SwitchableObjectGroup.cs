@@ -18,9 +18,9 @@ public class SwitchableObjectGroup : SwitchableObject
 
 		for (int i = 0; i < switchableObjects.Count; i++)
 		{
-			SwitchableObject go = switchableObjects[i];
+			SwitchableObject switchableObject = switchableObjects[i];
 
-			if (go == null || go == this)
+			if (switchableObject == null || switchableObject == this)
 				continue;
 			else
 				switchableObjects[i].isOn = isOn;

@@ -22,7 +22,7 @@ public class WaypointMover : MonoBehaviour
 		return waypoints[_currentIndex];
 	}
 
-	public void UpdatMover()
+	public void UpdateMover()
 	{
 		Transform waypoint = GetCurrentWaypoint();
 		if (waypoint == null)
