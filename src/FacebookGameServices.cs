@@ -231,15 +231,14 @@ public class FacebookGameServicesManager : Singleton<FacebookGameServicesManager
     private static void OnLoadUserPictureCompleted(string userId, IGraphResult result, Action<Texture2D> completionHandler)
     {
 
-        if (!string.IsNullOrEmpty(result.Error) || result.Cancelled)
+        if(completionHandler == null)
         {
-            if (completionHandler != null)
-                completionHandler(null);
             return;
         }
 
-        if(completionHandler == null)
+        if (!string.IsNullOrEmpty(result.Error) || result.Cancelled)
         {
+            completionHandler(null);
             return;
         }
 
